@@ -1,0 +1,13 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace FM6000_Listview
+{
+    public partial class CloseableHeader : UserControl
+    {
+        public CloseableHeader()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace HtmlWpf
+{
+    public class Konstanten
+    {
+        public static String C_TOP_DIR = "..";
+    }
+}
