@@ -8,7 +8,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
-using Middleware;
+using static FM6000_Listview.Middleware;
 
 namespace FM6000_Listview
 {

@@ -48,7 +48,7 @@ namespace FM6000_Listview
                 }
 
                 // Sorierung ausdrehen
-                if (FileItem.direction == FileItem.ListSortDirection.Descending) res = -res;
+                if (FileItem.direction == System.ComponentModel.ListSortDirection.Descending) res = -res;
                 return res;
             }
        }
