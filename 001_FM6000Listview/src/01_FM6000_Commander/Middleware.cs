@@ -157,7 +157,7 @@ namespace FM6000_Listview
                 {
                     if (OwnerDefined.IndexOf(';') >= 0)
                     {
-                        masken = OwnerDefined.Split(';');
+                        masken = OwnerDefined.Split(';').Select(m => m.Trim()).ToArray();
                     }
                     else
                     {

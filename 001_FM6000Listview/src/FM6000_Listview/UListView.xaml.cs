@@ -218,7 +218,7 @@ namespace FM6000_Listview
                 string s = ((string)cbDrivelist.SelectedItem).Substring(0, 3);
                 if (Directory.Exists(s))
                 {
-                    showFilesInListView(s);
+                    ActualPath = s;
                 }
                 cbDrivelist.SelectedIndex = -1;
             }
@@ -347,7 +347,7 @@ namespace FM6000_Listview
                 !Keyboard.IsKeyDown(Key.CapsLock))
             {
                 int a = KeyInterop.VirtualKeyFromKey(e.Key);
-                if (a >= 65 && a < 90)
+                if (a >= 65 && a <= 90)
                     this.Suche((Char)a);
             }
         }

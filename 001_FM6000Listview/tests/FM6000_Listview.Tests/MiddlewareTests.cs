@@ -12,6 +12,7 @@ public class MiddlewareTests
         Assert.Equal(new[] { "*.*" }, Middleware.getMasks(Middleware.Masken.Stern, ""));
         Assert.Equal(new[] { "*.xls", "*.xlsx" }, Middleware.getMasks(Middleware.Masken.xls, ""));
         Assert.Equal(7, Middleware.getMasks(Middleware.Masken.doku, "").Length);
+        Assert.Equal(new[] { "*.doc*", "*.xls*" }, Middleware.getMasks(Middleware.Masken.ownerdef, "*.doc* ; *.xls*"));
         Assert.Equal(new[] { "*.cs" }, Middleware.getMasks(Middleware.Masken.ownerdef, "*.cs"));
 
         Assert.True(Middleware.checkFile(Middleware.Masken.Stern, "", "readme"));
