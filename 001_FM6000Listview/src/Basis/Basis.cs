@@ -47,6 +47,11 @@ namespace FM6000_Listview
             System.Windows.MessageBox.Show(text, title, MessageBoxButton.OK, MessageBoxImage.Error);
         }
 
+        public static void Message(string text, string title)
+        {
+            System.Windows.MessageBox.Show(text, title, MessageBoxButton.OK, MessageBoxImage.Information);
+        }
+
         public static string Long_Str_Komma(System.Int64 number)
         {
             int len;
@@ -218,6 +223,18 @@ namespace FM6000_Listview
                 name = pfad_name_ext;
                 ext = "";
             }
+        }
+
+        public static string changeFilenameExt(string filename, string ext)     // gleicher Name mit anderer Erweiterung
+        {
+            string path, name, oldExt;
+            getPathNameExt(filename, out path, out name, out oldExt);
+            return (path.Length > 0 ? path + "\\" : "") + name + "." + ext;
+        }
+
+        public static string[] getLines(string text)                            // Text in Zeilen zerlegen
+        {
+            return text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
         }
 
         public static string getFilename(string sPathFilename)

@@ -4,6 +4,7 @@ using System.IO;
 using System.Globalization;
 using System.Text;
 using System.Windows.Controls;
+using FM6000_Listview;
 
 namespace HtmlWpf {
     //-------------------------------------------------------------
@@ -2249,11 +2250,11 @@ namespace HtmlWpf {
             editor.InsertZeile(sb.ToString());
         }
         public static void InsertJavaScript_Function(MyTextBox editor) {
-            FInputString dlg = new FInputString();
+            FReadString dlg = new FReadString(Application.Current.MainWindow, "JavaScript-Funktion", "Name der Funktion");
             dlg.ShowDialog();
             if (dlg.Retcode) {
                 StringBuilder sb = new StringBuilder();
-                sb.AppendLine("function " + dlg.NameOfFunction + "() {");
+                sb.AppendLine("function " + dlg.tInput.Text.Trim() + "() {");
                 sb.AppendLine("  \"use strict\";");
                 sb.AppendLine("");
                 sb.AppendLine("  return;");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using FM6000_Listview;
 
 namespace HtmlWpf
 {
@@ -286,7 +287,7 @@ namespace HtmlWpf
             }
             else
             {
-                this.lPath.Content = "Akt. Dir: " + Basis.getLastPath(this.path);
+                this.lPath.Content = "Akt. Dir: " + Basis.getLastFolder(this.path);
                 this.lPath.ToolTip = this.path;
             }
             string[] dirs = System.IO.Directory.GetDirectories(this.path);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using FM6000_Listview;
 
 namespace HtmlWpf
 {

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Shapes;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using FM6000_Listview;
 
 namespace HtmlWpf {
   class SingVar {   

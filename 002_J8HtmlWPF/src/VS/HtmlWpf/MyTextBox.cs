@@ -9,6 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Markup;
 using System.Windows.Input;
+using FM6000_Listview;
 
 namespace HtmlWpf
 {
@@ -1196,8 +1197,8 @@ namespace HtmlWpf
         public void changeCSSFile(string oldHTMLFilename,string newHTMLFilename)
         {
             string pfad, cssOldfile, cssNefile, sfx;
-            Basis.splitFilename(oldHTMLFilename, out pfad, out cssOldfile, out sfx);
-            Basis.splitFilename(newHTMLFilename, out pfad, out cssNefile, out sfx);
+            Basis.getPathNameExt(oldHTMLFilename, out pfad, out cssOldfile, out sfx);
+            Basis.getPathNameExt(newHTMLFilename, out pfad, out cssNefile, out sfx);
             if (editor.Text.IndexOf("href=\"" + cssOldfile + ".css\"") > 0)
             {
                 editor.Text = editor.Text.Replace("href=\"" + cssOldfile + ".css\"", "href=\"" + cssNefile + ".css\"");

@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Input;
+using FM6000_Listview;
 
 namespace HtmlWpf
     {
