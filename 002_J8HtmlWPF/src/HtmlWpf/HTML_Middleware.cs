@@ -1245,7 +1245,7 @@ namespace HtmlWpf {
             editor.InsertText("transform:translateY(3px);");
         }
         public static void CSS_HTML5_Transform_TranslateXY(MyTextBox editor) {
-            editor.InsertText("transform:translateX(3px,1px);");
+            editor.InsertText("transform:translate(3px,1px);");
         }
         public static void CSS_HTML5_Transform_ScaleX(MyTextBox editor) {
             editor.InsertText("transform:scaleX(1.3);");
@@ -1409,7 +1409,7 @@ namespace HtmlWpf {
         }
         public static void InsertForm_HTML5_Canvas(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(" 1. Datum: <input type=\"date\" name=\"datum1\" value=\"datum1\" /><br />");
+            sb.AppendLine("  <canvas id=\"myCanvas\" width=\"600\" height=\"300\" />");
             sb.AppendLine("");
             editor.InsertZeile(sb.ToString());
         }

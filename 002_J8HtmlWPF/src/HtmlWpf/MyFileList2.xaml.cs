@@ -383,7 +383,7 @@ namespace HtmlWpf
                 path += "\\";
             }
             SingVar.getInstance().LastPath = path;
-            createFileList();
+            updatePath();
         }
 
     }

@@ -602,7 +602,7 @@ namespace HtmlWpf
                         createMenuItem(smn, "mnJavaScript_GetUTCHours", "getUTCHours");
                         createMenuItem(smn, "mnJavaScript_GetUTCMilliseconds", "getUTCMilliseconds");
                         createMenuItem(smn, "mnJavaScript_GetUTCMinutes", "getUTCMinutes");
-                        createMenuItem(smn, "mnJavaScript_GgetUTCMonth", "getUTCMonth");
+                        createMenuItem(smn, "mnJavaScript_GetUTCMonth", "getUTCMonth");
                         createMenuItem(smn, "mnJavaScript_GetUTCSeconds", "getUTCSeconds");
                         createMenuItem(smn, "mnJavaScript_GetYear", "getYear");
 
@@ -1269,7 +1269,7 @@ namespace HtmlWpf
 
             if (sName == "mnInsertHTML_EMailLink") HTML_Middleware.InsertHTML_EMailLink(this);
             if (sName == "mnInsertHTML_Link") HTML_Middleware.InsertHTML_Link(this);
-            if (sName == "mnInsertHTML_Anchor") HTML_Middleware.InsertHTML_Link(this);
+            if (sName == "mnInsertHTML_Anchor") HTML_Middleware.InsertHTML_Anchor(this);
             if (sName == "mnInsertImages")
             {
                 Microsoft.Win32.OpenFileDialog dlg = new Microsoft.Win32.OpenFileDialog();
@@ -1440,6 +1440,7 @@ namespace HtmlWpf
             if (sName == "mnJavaScript_Random1") HTML_Middleware.mnJavaScript_Insert(this, "=Math.random(); // result 0>=x<1");
             if (sName == "mnJavaScript_Random2") HTML_Middleware.mnJavaScript_Insert(this, "=Math.floor( random()*10 );");
             if (sName== "mnJavaScript_Round") HTML_Middleware.mnJavaScript_Insert(this, "Math.round(2.5); // result = 3");
+            if (sName == "mnJavaScript_Sin") HTML_Middleware.mnJavaScript_Insert(this, "Math.sin(3) // radient");
             if (sName == "mnJavaScript_Sqrt") HTML_Middleware.mnJavaScript_Insert(this, "Math.sqrt(2);");
             if (sName == "mnJavaScript_Tan") HTML_Middleware.mnJavaScript_Insert(this, "Math.tan(0.785);  // radient");
             if (sName == "mnJavaScript_Show_Popupwindow") HTML_Middleware.InsertJavaScript_Popupwindow(this);
@@ -1651,6 +1652,7 @@ namespace HtmlWpf
 
 
             // canvas
+            if (sName == "mnHTML5_Canvas_Canvas_Element") HTML_Middleware.InsertForm_HTML5_Canvas(this);
             if (sName== "mnHTML5_Canvas_GameLoop1") HTML_Middleware.HTML5_Canvas_GameLoop1(this);
             if (sName == "mnHTML5_Canvas_GameLoop2") HTML_Middleware.HTML5_Canvas_GameLoop2(this);
             if (sName == "mnHTML5_Canvas_GameLoop3") HTML_Middleware.HTML5_Canvas_GameLoop3(this);
@@ -1677,7 +1679,7 @@ namespace HtmlWpf
 
 
             if (sName == "mnInsertCSS_Body") HTML_Middleware.InsertCSS_Body(this);
-            if (sName == "mnInsertCSS") HTML_Middleware.InsertCSS(this);
+            if (sName == "mnInsertCSS" || sName == "mnInsertCSS_xx") HTML_Middleware.InsertCSS(this);
             if (sName == "mnInsertCSS_H2") HTML_Middleware.InsertCSS_H2(this);
             if (sName== "mnInsertCSS_PositionAbsolute") HTML_Middleware.InsertCSS_PositionAbsolute(this);
             if (sName== "mnInsertCSS_PositionRelativ") HTML_Middleware.InsertCSS_PositionRelativ(this);
@@ -1803,7 +1805,7 @@ namespace HtmlWpf
             // Horizontal - Alignment
             if (sName == "mnCSS_HAlign_Left") HTML_Middleware.InsertCSS_Textalign_left(this);
             if (sName== "mnCSS_HAlign_Center") HTML_Middleware.InsertCSS_Textalign_center(this);
-            if (sName== "mnCSS_HAlign_Right") HTML_Middleware.InsertCSS_Textalign_center(this);
+            if (sName== "mnCSS_HAlign_Right") HTML_Middleware.InsertCSS_Textalign_right(this);
             if (sName == "mnCSS_HAlign_Justify") HTML_Middleware.InsertCSS_Textalign_justify(this);
             // Vertikal - Alignment
             if (sName == "mnCSS_VAlign_Baseline") HTML_Middleware.InsertCSS_Valign_baseline(this);
@@ -1812,7 +1814,7 @@ namespace HtmlWpf
             if (sName == "mnCSS_VAlign_Sub03em") HTML_Middleware.InsertCSS_Valign_Sub03em(this);
             if (sName == "mnCSS_VAlign_Sup03em") HTML_Middleware.InsertCSS_VAlign_Sup03em(this);
             if (sName == "mnCSS_VAlign_Texttop") HTML_Middleware.InsertCSS_Valign_texttop(this);
-            if (sName == "mnCSS_VAlign_Textbottom") HTML_Middleware.InsertCSS_Valign_texttop(this);
+            if (sName == "mnCSS_VAlign_Textbottom") HTML_Middleware.InsertCSS_Valign_textbottom(this);
             if (sName== "mnCSS_VAlign_Middle") HTML_Middleware.InsertCSS_Valign_middle(this);
             if (sName == "mnCSS_VAlign_Top") HTML_Middleware.InsertCSS_Valign_top(this);
             if (sName == "mnCSS_VAlign_Bottom") HTML_Middleware.InsertCSS_Valign_bottom(this);
@@ -1881,15 +1883,15 @@ namespace HtmlWpf
             if (sName== "mnCSS_HTML5_Transform_SkewY") HTML_Middleware.CSS_HTML5_Transform_SkewY(this);
             if (sName == "mnCSS_HTML5_Transform_SkewXY") HTML_Middleware.CSS_HTML5_Transform_SkewXY(this);
 
-            if (sName == "mnCSS_HTML5_Lin_Gradient1") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to top, green 0%, blue 100%);");
-            if (sName == "mnCSS_HTML5_Lin_Gradient2") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to top right, green 0%, blue 100%);");
-            if (sName== "mnCSS_HTML5_Lin_Gradient3") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to right, green 0%, blue 100%);");
-            if (sName == "mnCSS_HTML5_Lin_Gradient4") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to bottom right, green 0%, blue 100%);");
-            if (sName == "mnCSS_HTML5_Lin_Gradient5") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to bottom, green 0%, blue 100%);");
-            if (sName == "mnCSS_HTML5_Lin_Gradient6") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to bottom left, green 0%, blue 100%);");
-            if (sName == "mnCSS_HTML5_Lin_Gradient7") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to left, green 0%, blue 100%);");
-            if (sName == "mnCSS_HTML5_Lin_Gradient8") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(to top left, green 0%, blue 100%);");
-            if (sName == "mnCSS_HTML5_Lin_Gradient9") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear gradient(45deg, green 0%, blue 100%);");
+            if (sName == "mnCSS_HTML5_Lin_Gradient1") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to top, green 0%, blue 100%);");
+            if (sName == "mnCSS_HTML5_Lin_Gradient2") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to top right, green 0%, blue 100%);");
+            if (sName== "mnCSS_HTML5_Lin_Gradient3") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to right, green 0%, blue 100%);");
+            if (sName == "mnCSS_HTML5_Lin_Gradient4") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to bottom right, green 0%, blue 100%);");
+            if (sName == "mnCSS_HTML5_Lin_Gradient5") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to bottom, green 0%, blue 100%);");
+            if (sName == "mnCSS_HTML5_Lin_Gradient6") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to bottom left, green 0%, blue 100%);");
+            if (sName == "mnCSS_HTML5_Lin_Gradient7") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to left, green 0%, blue 100%);");
+            if (sName == "mnCSS_HTML5_Lin_Gradient8") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(to top left, green 0%, blue 100%);");
+            if (sName == "mnCSS_HTML5_Lin_Gradient9") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:linear-gradient(45deg, green 0%, blue 100%);");
 
             if (sName == "mnCSS_HTML5_Radial_Gradient1") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "background:radial-gradient(red, yellow, green);");
             if (sName== "mnCSS_HTML5_Radial_Gradient2") HTML_Middleware.InsertCSS_HTML5_Gradient(this, "/* farthest-side farthest-corner */\r\nbackground:radial-gradient(ellipse farthest-side at 100px 300px, white, yellow, green);");

@@ -23,6 +23,7 @@ namespace HtmlWpf
 
             chkWordWrap.IsChecked = singVar.WordWrap;
             chkStartDirComplete.IsChecked = singVar.StartDirComplete;
+            tabLength.Text = singVar.TabLength.ToString();
             tabControl.SelectedIndex = 0;
             tBrowser6.Text = singVar.Broswer6;
             tBrowser7.Text = singVar.Broswer7;
