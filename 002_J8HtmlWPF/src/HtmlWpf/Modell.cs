@@ -44,7 +44,6 @@ namespace HtmlWpf
 
         public string loadFile(string filename)
         {
-            this.filename = filename;
             editText = File.ReadAllText(filename);
             return editText;
         }

@@ -70,7 +70,7 @@ public class HtmlWpfTests : IDisposable
         Modell modell = new Modell();
 
         Assert.Equal("body { }", modell.loadFile(file));
-        Assert.Equal(file, modell.Filename);
+        modell.Filename = file;
         Assert.Equal(Path.Combine(dir, "seite.html"), modell.Htmlfilename);
         modell.EditText = "p { }";
         modell.Modified = true;
