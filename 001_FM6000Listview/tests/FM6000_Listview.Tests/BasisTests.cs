@@ -26,9 +26,9 @@ public class BasisTests
         Assert.Equal("1,234,567,890", Basis.Long_Str_Komma(1234567890));
 
         Assert.Equal("999 Bytes", Basis.Best_KB(999));
-        Assert.EndsWith(" KB", Basis.Best_KB(2048));
-        Assert.EndsWith(" MB", Basis.Best_KB(5L * 1024 * 1024));
-        Assert.EndsWith(" GB", Basis.Best_KB(3L * 1024 * 1024 * 1024));
+        Assert.Equal("2 KB", Basis.Best_KB(2048));
+        Assert.Equal("5 MB", Basis.Best_KB(5L * 1024 * 1024));
+        Assert.Equal("3 GB", Basis.Best_KB(3L * 1024 * 1024 * 1024));
     }
 
     [Fact]
