@@ -647,7 +647,7 @@ namespace FM6000_Listview
                             BitmapImage bi = new BitmapImage();
                             // BitmapImage.UriSource must be in a BeginInit/EndInit block.
                             bi.BeginInit();
-                            bi.UriSource = new Uri("Directory.png", UriKind.RelativeOrAbsolute);
+                            bi.UriSource = new Uri("pack://application:,,,/FM6000_Listview;component/Directory.png");
                             bi.EndInit();
                             image.Source = bi;
                             double iW = bi.Width;
@@ -738,7 +738,7 @@ namespace FM6000_Listview
                                 BitmapImage bi = new BitmapImage();
                                 // BitmapImage.UriSource must be in a BeginInit/EndInit block.
                                 bi.BeginInit();
-                                bi.UriSource = new Uri("directory.png", UriKind.RelativeOrAbsolute);
+                                bi.UriSource = new Uri("pack://application:,,,/FM6000_Listview;component/Directory.png");
                                 bi.EndInit();
                                 image.Source = bi;
                                 double iW = bi.Width;
@@ -1354,6 +1354,7 @@ namespace FM6000_Listview
             {
                 TabItem newTab = (MyTabItem)_activeTabControl.Items[_activeTabControl.SelectedIndex];
                 _activeTabControl.Items.RemoveAt(_activeTabControl.SelectedIndex);
+                ((UListView)((MyTabItem)_activeTabControl.SelectedItem).Content).mysetFocus();
             }
         }
         
@@ -1489,7 +1490,10 @@ namespace FM6000_Listview
         public void DeleteTabExecuted(TabControl tabcontrol, TabItem tabitem)
         {
             if (tabcontrol.Items.Count > 1)
+            {
                 tabcontrol.Items.Remove(tabitem);
+                ((UListView)((MyTabItem)tabcontrol.SelectedItem).Content).mysetFocus();
+            }
         }
 
         //--------------------------- mnShowDriveSpace_Click -----------------------------------------------------------

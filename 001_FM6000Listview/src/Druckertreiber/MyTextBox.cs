@@ -235,6 +235,7 @@ namespace FM6000_Listview
                 Basis.getPathNameExt(filename, out pathfin, out fin, out extfin);
 
                 _editor.Text = File.ReadAllText(filename);
+                _modified = false;
                 _filename = filename;
                 _fsw.Path = Basis.getPath(filename);
                 _fsw.Filter = Basis.getFilename(filename);
@@ -296,7 +297,10 @@ namespace FM6000_Listview
         {
             if (_filename.Length > 0)
             {
+                _fsw.EnableRaisingEvents = false;
                 File.WriteAllText(_filename, _editor.Text);
+                _fsw.EnableRaisingEvents = true;
+                _modified = false;
             }
         }
 

@@ -356,9 +356,9 @@ namespace FM6000_Listview
         {
             if (_abc != abc)
                 _abcIndex = 0;
-            for (int i = _abcIndex; i < _fileliste.Count; i++)
+            for (int i = _abcIndex; i < listView1.Items.Count; i++)
             {
-                if (_fileliste[i].Filename.ToUpper()[0] == abc)
+                if (((FileItem)listView1.Items[i]).Filename.ToUpper()[0] == abc)
                 {
                     _abcChange = true;
                     listView1.SelectedIndex = i;
@@ -824,6 +824,7 @@ namespace FM6000_Listview
 			}
 
 			d1 = new DirectoryInfo(_actualPath);
+            HashSet<string> added = new HashSet<string>();
 
             foreach (var item in Middleware.getMasks(_aktmask, _OwnerDefined))
             {
@@ -832,7 +833,7 @@ namespace FM6000_Listview
                     FileInfo file_ = new FileInfo(file.FullName);
                     var fileattribut = file_.Attributes;
                     if (this.systemhidden || ((fileattribut & FileAttributes.Hidden) != FileAttributes.Hidden &&
-                        (fileattribut & FileAttributes.System) != FileAttributes.System))
+                        (fileattribut & FileAttributes.System) != FileAttributes.System) && added.Add(file_.FullName))
                     {
                         fi = new FileItem(false);
                         fi.Fullname = file_.FullName;
