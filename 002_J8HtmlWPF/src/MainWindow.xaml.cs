@@ -42,7 +42,7 @@ namespace HtmlWpf
 
             CommandBindings.Add(new CommandBinding(MyCommands.Newfile, NewfileExecuted));
             CommandBindings.Add(new CommandBinding(MyCommands.Openfile, OpenfileExecuted));
-            CommandBindings.Add(new CommandBinding(MyCommands.Savefile, (s, a) => activeEditor().getModell().saveFile(), EditorCanExecute));
+            CommandBindings.Add(new CommandBinding(MyCommands.Savefile, SavefileExecuted, EditorCanExecute));
             CommandBindings.Add(new CommandBinding(MyCommands.SaveAll, (s, a) => editors().ForEach(ed => ed.getModell().saveFile())));
             CommandBindings.Add(new CommandBinding(MyCommands.SaveAsfile, SaveAsfileExecuted, EditorCanExecute));
             CommandBindings.Add(new CommandBinding(MyCommands.Undo, (s, a) => activeEditor().undoClick(), EditorCanExecute));
@@ -108,6 +108,7 @@ namespace HtmlWpf
             editor.loadFile(filename);
             editor.Filename = filename;
             editor.WordWrap = SingVar.getInstance().WordWrap;
+            editor.TabWidth = SingVar.getInstance().TabLength;
 
             TabItem tab = new TabItem();
             tab.Header = Basis.getFilename(filename).Replace("_", "__");
@@ -118,7 +119,11 @@ namespace HtmlWpf
 
             OldFiles.getInstance().saveFileToOldFiles(filename);
             insertOldFiles();
-            fileList.setFile2Browser(css ? editor.getModell().Htmlfilename : filename);
+            string sfx = filename.ToLower();
+            if (sfx.EndsWith("html") || sfx.EndsWith("htm"))
+                fileList.setFile2Browser(filename);
+            else if (css)
+                fileList.setFile2Browser(editor.getModell().Htmlfilename);
         }
 
         //------------------------------ aktiver Editor -----------------------------------------------------
@@ -218,6 +223,16 @@ namespace HtmlWpf
                 insertFile(ofd.FileName);
         }
 
+        private void SavefileExecuted(object sender, ExecutedRoutedEventArgs e)
+        {
+            MyTextBox editor = activeEditor();
+            if (editor.Filename.ToLower().EndsWith(".css"))
+                editor.checkSpaces();
+            else
+                editor.compile();
+            editor.getModell().saveFile();
+        }
+
         private void SaveAsfileExecuted(object sender, ExecutedRoutedEventArgs e)
         {
             MyTextBox editor = activeEditor();
@@ -265,6 +280,7 @@ namespace HtmlWpf
             if (fopt.Result)
             {
                 editors().ForEach(ed => ed.WordWrap = SingVar.getInstance().WordWrap);
+                editors().ForEach(ed => ed.TabWidth = SingVar.getInstance().TabLength);
                 fileList.update();
             }
         }
@@ -272,6 +288,8 @@ namespace HtmlWpf
         private void DeleteTabExecuted(object sender, ExecutedRoutedEventArgs e)
         {
             _activeTabControl.Items.Remove(_activeTabControl.SelectedItem);
+            if (_activeTabControl.Items.Count == 0)
+                _activeTabControl = _activeTabControl == tabLeft ? tabRight : tabLeft;
         }
 
         private void moveTab(TabControl target)

@@ -96,7 +96,7 @@ namespace HtmlWpf {
         public static void InsertHTML_Scrolling(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("<div style=\"overflow: auto; width: 100px; height: 100px; \">");
-            sb.AppendLine("    <!-- Inhalt ->");
+            sb.AppendLine("    <!-- Inhalt -->");
             sb.AppendLine("</div>");
             editor.InsertZeile(sb.ToString());
         }
@@ -149,7 +149,7 @@ namespace HtmlWpf {
             sb.AppendLine("");
             sb.AppendLine("/*  <div id=\"right\">  */");
             sb.AppendLine("#right{");
-            sb.AppendLine("  right:100%");
+            sb.AppendLine("  right:100%;");
             sb.AppendLine("  height:1000px;");
             sb.AppendLine("  width: 300px;");
             sb.AppendLine("  padding-left: 10px;");
@@ -162,7 +162,7 @@ namespace HtmlWpf {
 
         public static void InsertCSS_background_image(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine("  background-image=url(\"bild.jpg\");");
+            sb.AppendLine("  background-image:url(\"bild.jpg\");");
             editor.InsertZeile(sb.ToString());
         }
         public static void InsertCSS_Body_backgroundrepeat(MyTextBox editor) {
@@ -293,7 +293,7 @@ namespace HtmlWpf {
         }
         public static void InsertCSS_Textdecoration_blink(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine("   text-decoration:blink");
+            sb.AppendLine("   text-decoration:blink;");
             editor.InsertZeile(sb.ToString());
         }
         public static void InsertCSS_Textdecoration_Italic(MyTextBox editor) {
@@ -556,7 +556,7 @@ namespace HtmlWpf {
         }
         public static void InsertCSS_BlockTR(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine("th {");
+            sb.AppendLine("tr {");
             sb.AppendLine("  color1: #FF00FF;");
             sb.AppendLine("}");
             editor.InsertZeile(sb.ToString());
@@ -1377,7 +1377,7 @@ namespace HtmlWpf {
         }
         public static void InsertForm_HTML5_Date_local(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(" 1. Date: <input type=\"date\" name=\"datum1\" value=\"datum1\" /><br />");
+            sb.AppendLine(" 1. Date: <input type=\"datetime-local\" name=\"datum1\" value=\"datum1\" /><br />");
             sb.AppendLine("");
             editor.InsertZeile(sb.ToString());
         }
@@ -2570,7 +2570,7 @@ namespace HtmlWpf {
         }
         public static void mnJavaScript_search(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(".search((\"abc\");  // return the position of abc, -1=not found, regular expression, slower");
+            sb.AppendLine(".search(\"abc\");  // return the position of abc, -1=not found, regular expression, slower");
             editor.InsertZeile(sb.ToString());
         }
         public static void mnJavaScript_slice(MyTextBox editor) {
@@ -2604,12 +2604,12 @@ namespace HtmlWpf {
         }
         public static void mnJavaScript_toLocaleUpperCase(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(".toLocaleUpperCase;");
+            sb.AppendLine(".toLocaleUpperCase();");
             editor.InsertZeile(sb.ToString());
         }
         public static void mnJavaScript_toLowerCase(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(".toLowerCase;");
+            sb.AppendLine(".toLowerCase();");
             editor.InsertZeile(sb.ToString());
         }
         public static void mnJavaScript_toString(MyTextBox editor) {

@@ -173,7 +173,7 @@ namespace HtmlWpf {
 
     private SingVar() {
       iTabLength = Basis.ReadRegInt(C_REG_ADR, "iTabLength"); 
-      if (iTabLength < 5) {
+      if (iTabLength == 0) {
         iTabLength = 5;
       }
       bWordWrap = Basis.ReadRegBool(C_REG_ADR, "bWordWrap");
@@ -576,7 +576,7 @@ sb.AppendLine(@"}");
           break;
 
         case 2:
-sb.AppendLine(@"# wrapper {");
+sb.AppendLine(@"#wrapper {");
 sb.AppendLine(@"display: flex;");
 sb.AppendLine(@"  flex-direction: column;");
 sb.AppendLine(@"  height: 200px;  /* height  procentual ist not good, scrolling */");

@@ -47,6 +47,7 @@ public class HtmlWpfTests : IDisposable
         Assert.Contains("seite.css\" title=\"style1\"", File.ReadAllText(page));
         Assert.Contains("id=\"wrapper\"", File.ReadAllText(page));
         Assert.Contains("flex-direction: column;", File.ReadAllText(css));
+        Assert.Contains("#wrapper {", File.ReadAllText(css));
     }
 
     [Fact]

@@ -32,11 +32,12 @@ namespace HtmlWpf
         IsetBrowser browser;
         bool ignoreCase = false;
         int position = 0;
+        int tabWidth = 4;
         public Modell getModell() { return modell; }
         public string Filename
         {
             get { return modell.Filename; }
-            set { modell.Filename = value; }
+            set { modell.Filename = value; lDatei.Content = Basis.getFilename(value).Replace("_", "__"); }
         }
 
 
@@ -64,7 +65,7 @@ namespace HtmlWpf
 
         public int TabWidth
         {
-            set { }
+            set { tabWidth = value; }
         }
 
         public string Text
@@ -1095,6 +1096,8 @@ namespace HtmlWpf
             editor.GotFocus += new RoutedEventHandler(textBox1_GotFocus);
             editor.PreviewKeyDown += new KeyEventHandler(editor_PreviewKeyDown);
             editor.TextChanged += new TextChangedEventHandler(textBox1_TextChanged);
+            if (editorTyp != TextBoxTyp.KeinEditor)
+                editor.SelectionChanged += (s, e) => setLineNummer();
         }
 
         private void editor_PreviewKeyDown(object sender, KeyEventArgs e)
@@ -1113,38 +1116,14 @@ namespace HtmlWpf
                 {
                     linestart = editor.GetCharacterIndexFromLineIndex(zl - 1);
                 }
-                int spalte = editor.SelectionStart - linestart-1;
+                int spalte = editor.SelectionStart - linestart;
                 if (spalte < 0)
                 {
                     spalte = 0;
                 }
-                switch (spalte%4)
-                {
-                    case 0:
-                        if (spalte == 0)
-                        {
-                            editor.Text = editor.Text.Insert(idx, "    ");
-                            editor.CaretIndex = idx + 4;
-                        }
-                        else
-                        {
-                            editor.Text = editor.Text.Insert(idx, "   ");
-                            editor.CaretIndex = idx + 3;
-                        }
-                        break;
-                    case 3:
-                        editor.Text = editor.Text.Insert(idx, "   ");
-                        editor.CaretIndex = idx + 3;
-                        break;
-                    case 1:
-                        editor.Text = editor.Text.Insert(idx, "  ");
-                        editor.CaretIndex = idx + 2;
-                        break;
-                    case 2:
-                        editor.Text = editor.Text.Insert(idx, " ");
-                        editor.CaretIndex = idx + 1;
-                        break;
-                }
+                int spaces = tabWidth - spalte % tabWidth;
+                editor.Text = editor.Text.Insert(idx, new string(' ', spaces));
+                editor.CaretIndex = idx + spaces;
                 Modified = true;
             }
         }
@@ -1312,7 +1291,7 @@ namespace HtmlWpf
             if (sName == "mnInsertHTML_Font_Char_Dash") HTML_Middleware.InsertHTML_Font_Char(this, "&#173;");
             if (sName == "mnInsertHTML_Font_Char_Copyright") HTML_Middleware.InsertHTML_Font_Char(this, "&#169;");
             if (sName == "mnInsertHTML_Font_Char_Copyright_R") HTML_Middleware.InsertHTML_Font_Char(this, "&#174;");
-            if (sName == "mnInsertHTML_Font_Char_Trademark") HTML_Middleware.InsertHTML_Font_Char(this, "&#x8482;");
+            if (sName == "mnInsertHTML_Font_Char_Trademark") HTML_Middleware.InsertHTML_Font_Char(this, "&#8482;");
             if (sName == "mnInsertHTML_Font_Char_LT") HTML_Middleware.InsertHTML_Font_Char(this, "&#60;");
             if (sName == "mnInsertHTML_Font_Char_GT") HTML_Middleware.InsertHTML_Font_Char(this, "&#62;");
             if (sName == "mnInsertHTML_Font_Char_LTLT") HTML_Middleware.InsertHTML_Font_Char(this, "&#171;");
@@ -1478,7 +1457,7 @@ namespace HtmlWpf
             if (sName == "mnJavaScript_Concat") HTML_Middleware.mnJavaScript_Insert(this, ".concat(\"abc\");  // joins two or more strings");
             if (sName == "mnJavaScript_IndexOf") HTML_Middleware.mnJavaScript_Insert(this, ".indexOf(\"abc\");  // search a item in the array, -1 not found");
             if (sName == "mnJavaScript_Join") HTML_Middleware.mnJavaScript_Insert(this, ".join();  // return all elements in a string");
-            if (sName == "mnJavaScript_LastIndexOf") HTML_Middleware.mnJavaScript_Insert(this, ".lastIndexOf; // search a item in the array from the end, -1 not found");
+            if (sName == "mnJavaScript_LastIndexOf") HTML_Middleware.mnJavaScript_Insert(this, ".lastIndexOf(); // search a item in the array from the end, -1 not found");
             if (sName == "mnJavaScript_Pop") HTML_Middleware.mnJavaScript_Insert(this, ".pop();  // remove the last element");
             if (sName == "mnJavaScript_Push") HTML_Middleware.mnJavaScript_Insert(this, ".push(\"abc\");  // add a element to the end");
             if (sName == "mnJavaScript_Reverse") HTML_Middleware.mnJavaScript_Insert(this, ".reverse();  // radient");
@@ -1486,7 +1465,7 @@ namespace HtmlWpf
             if (sName == "mnJavaScript_Slice") HTML_Middleware.mnJavaScript_Insert(this, ".slice(1,3);  // return the 1. until 3. elements (0->n-1)");
             if (sName == "mnJavaScript_Sort") HTML_Middleware.mnJavaScript_Insert(this, ".sort();");
             if (sName == "mnJavaScript_Splice") HTML_Middleware.mnJavaScript_Insert(this, ".splice(2, 0, \"abc\", \"def\");  // add elements params: elements add, elements remove, new items ");
-            if (sName== "mnJavaScript_Unshift") HTML_Middleware.mnJavaScript_Insert(this, "unshift(\"abc\", \"def\");  // add new elements to the begin");
+            if (sName== "mnJavaScript_Unshift") HTML_Middleware.mnJavaScript_Insert(this, ".unshift(\"abc\", \"def\");  // add new elements to the begin");
 
             if (sName == "mnJavaScript_GetDate") HTML_Middleware.mnJavaScript_Insert(this, ".getDate()");
             if (sName == "mnJavaScript_GetDay") HTML_Middleware.mnJavaScript_Insert(this, ".getDay()  // 0 -> 6");
@@ -1511,7 +1490,7 @@ namespace HtmlWpf
             if (sName == "mnJavaScript_Parse") HTML_Middleware.mnJavaScript_Insert(this, ".parse(\"March 21, 2015\")");
             if (sName == "mnJavaScript_SetDate") HTML_Middleware.mnJavaScript_Insert(this, ".setDate(15) // set the day to 15");
             if (sName == "mnJavaScript_SetFullYear") HTML_Middleware.mnJavaScript_Insert(this, ".setFullYear(2015)");
-            if (sName == "mnJavaScript_SetHours") HTML_Middleware.mnJavaScript_Insert(this, "setHours(13);");
+            if (sName == "mnJavaScript_SetHours") HTML_Middleware.mnJavaScript_Insert(this, ".setHours(13);");
             if (sName == "mnJavaScript_SetMilliseconds") HTML_Middleware.mnJavaScript_Insert(this, ".setMilliseconds(23);");
             if (sName == "mnJavaScript_SetMinutes") HTML_Middleware.mnJavaScript_Insert(this, ".setMinutes(34);");
             if (sName == "mnJavaScript_setMonth") HTML_Middleware.mnJavaScript_Insert(this, ".setMonth(11);");
@@ -1532,7 +1511,7 @@ namespace HtmlWpf
             if (sName == "mnJavaScript_toLocaleTimeString") HTML_Middleware.mnJavaScript_Insert(this, ".toLocaleTimeString();");
             if (sName == "mnJavaScript_toLocaleString") HTML_Middleware.mnJavaScript_Insert(this, ".toLocaleString();");
             if (sName == "mnJavaScript_toTimeString") HTML_Middleware.mnJavaScript_Insert(this, ".toTimeString();");
-            if (sName == "mnJavaScript_toUTCString") HTML_Middleware.mnJavaScript_Insert(this, "toUTCString();");
+            if (sName == "mnJavaScript_toUTCString") HTML_Middleware.mnJavaScript_Insert(this, ".toUTCString();");
             if (sName == "mnJavaScript_UTC") HTML_Middleware.mnJavaScript_Insert(this, ".UTC()");
 
             //---------  PHP
