@@ -103,7 +103,8 @@ namespace HtmlWpf
                     }
                 }
             }
-            bool css = filename.ToLower().EndsWith(".css");
+            string sfx = filename.ToLower();
+            bool css = sfx.EndsWith(".css");
             MyTextBox editor = new MyTextBox(fileList, ++_lastId, css ? MyTextBox.TextBoxTyp.CSS : MyTextBox.TextBoxTyp.HTML, new Modell());
             editor.loadFile(filename);
             editor.Filename = filename;
@@ -119,7 +120,6 @@ namespace HtmlWpf
 
             OldFiles.getInstance().saveFileToOldFiles(filename);
             insertOldFiles();
-            string sfx = filename.ToLower();
             if (sfx.EndsWith("html") || sfx.EndsWith("htm"))
                 fileList.setFile2Browser(filename);
             else if (css)
@@ -279,8 +279,7 @@ namespace HtmlWpf
             fopt.ShowDialog();
             if (fopt.Result)
             {
-                editors().ForEach(ed => ed.WordWrap = SingVar.getInstance().WordWrap);
-                editors().ForEach(ed => ed.TabWidth = SingVar.getInstance().TabLength);
+                editors().ForEach(ed => { ed.WordWrap = SingVar.getInstance().WordWrap; ed.TabWidth = SingVar.getInstance().TabLength; });
                 fileList.update();
             }
         }
