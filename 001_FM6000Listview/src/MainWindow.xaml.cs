@@ -602,6 +602,9 @@ namespace FM6000_Listview
 
             _search = true;
             node1 = searchNode(_mainNodeDrives, 0, arrPath);
+            _search = false;
+            if (node1 == null)
+                return;
 
             bool append = false;
             if (clearSubs && node1.HasItems)
@@ -789,7 +792,7 @@ namespace FM6000_Listview
             }
             foreach (TreeViewItem tv in parent.Items)
             {
-                if (((string)tv.Tag).Equals(search))
+                if (((string)tv.Tag).Equals(search, StringComparison.OrdinalIgnoreCase))
                 {
                     // falls dieser Eintrag passt und der letzte Eintrag in der Auflistung ist, dann ist die Suche beendet
                     if (index == dirs.Length - 1)

@@ -246,6 +246,21 @@ namespace FM6000_Listview
             return sPathFilename.Substring(p + 1);
         }
 
+        public static string[] getFilesRekursiv(string path)                   // alle Dateien darunter, Ordner ohne Leserecht werden übersprungen
+        {
+            System.Collections.Generic.List<string> files = new System.Collections.Generic.List<string>();
+            try
+            {
+                files.AddRange(System.IO.Directory.GetFiles(path));
+                foreach (string dir in System.IO.Directory.GetDirectories(path))
+                    files.AddRange(getFilesRekursiv(dir));
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
+            return files.ToArray();
+        }
+
         public static string ReadRegString(string root, string KeyName)
         {
             try
@@ -374,7 +389,7 @@ namespace FM6000_Listview
             {
                 Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(root);
                 if (rk == null) return false;
-                rk.SetValue(KeyName, Value, Microsoft.Win32.RegistryValueKind.DWord);
+                rk.SetValue(KeyName, Value, Microsoft.Win32.RegistryValueKind.QWord);
                 return true;
             }
             catch (Exception e)

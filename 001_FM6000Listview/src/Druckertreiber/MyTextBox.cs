@@ -6,6 +6,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Threading;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace FM6000_Listview
 {
@@ -185,7 +186,7 @@ namespace FM6000_Listview
             int charIndex = _editor.CaretIndex;
             int rowIndex = _editor.GetLineIndexFromCharacterIndex(charIndex) + 1;
 
-            int rowStart = _editor.GetCharacterIndexFromLineIndex(rowIndex - 1);
+            int rowStart = rowIndex <= 0 ? 0 : _editor.GetCharacterIndexFromLineIndex(rowIndex - 1);
             lRowNr.Content = "Zl: " + rowIndex;
             int column = (_editor.SelectionStart - rowStart + 1);
             lColumnNr.Content = "Sp: " + column;
@@ -298,9 +299,16 @@ namespace FM6000_Listview
             if (_filename.Length > 0)
             {
                 _fsw.EnableRaisingEvents = false;
-                File.WriteAllText(_filename, _editor.Text);
+                try
+                {
+                    File.WriteAllText(_filename, _editor.Text);
+                    _modified = false;
+                }
+                catch (Exception e)
+                {
+                    Basis.ErrorMsg(e.Message, "Speichern");
+                }
                 _fsw.EnableRaisingEvents = true;
-                _modified = false;
             }
         }
 
@@ -341,7 +349,10 @@ namespace FM6000_Listview
 
         public void replaceText(string search, string replace, bool ignoreCase)
         {
-            _editor.Text = _editor.Text.Replace(search, replace);
+            if (ignoreCase)
+                _editor.Text = Regex.Replace(_editor.Text, Regex.Escape(search), m => replace, RegexOptions.IgnoreCase);
+            else
+                _editor.Text = _editor.Text.Replace(search, replace);
         }
 
         public void searchText(string search, bool ignoreCase)

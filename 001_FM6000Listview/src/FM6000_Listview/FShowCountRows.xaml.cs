@@ -43,7 +43,7 @@ namespace FM6000_Listview
 			if (nonemask.Length > 0)
 			{
 				string[] se ={";"};
-				nonemaskArray = nonemask.Split(se, StringSplitOptions.None);
+				nonemaskArray = nonemask.Split(se, StringSplitOptions.RemoveEmptyEntries);
 			}
 			StringBuilder sb = new StringBuilder();
 			Rows rows = calc(path, mask, nonemaskArray, sb);
@@ -53,44 +53,58 @@ namespace FM6000_Listview
 		private Rows calc(string path,string maske,string[] nonemask, StringBuilder sb)
 		{
 			Rows rows = new Rows() ;
-			DirectoryInfo di = new DirectoryInfo(path);
-			foreach (FileInfo fi in di.GetFiles(maske, SearchOption.TopDirectoryOnly))
+			try
 			{
-				string full = fi.FullName.ToLower() ;
-				bool ok = true ;
-				if (nonemask != null)
+				DirectoryInfo di = new DirectoryInfo(path);
+				foreach (FileInfo fi in di.GetFiles(maske, SearchOption.TopDirectoryOnly))
 				{
-					foreach(string txt in nonemask)
+					string full = fi.FullName.ToLower() ;
+					bool ok = true ;
+					if (nonemask != null)
 					{
-						if (full.IndexOf(txt) >= 0)
+						foreach(string txt in nonemask)
 						{
-							ok = false ;
-							break ;
+							if (full.IndexOf(txt.ToLower()) >= 0)
+							{
+								ok = false ;
+								break ;
+							}
 						}
 					}
-				}
-				if (!ok) continue ; // skip this files
-				foreach(string line in File.ReadAllLines(fi.FullName)) 
-				{
-					if (line.Trim().Length > 0)
-					{ //nichtleere Zeilee
-						rows.rowsNoBlank ++ ;
+					if (!ok) continue ; // skip this files
+					try
+					{
+						foreach(string line in File.ReadAllLines(fi.FullName)) 
+						{
+							if (line.Trim().Length > 0)
+							{ //nichtleere Zeilee
+								rows.rowsNoBlank ++ ;
+							}
+							rows.rows ++ ;
+						}
 					}
-					rows.rows ++ ;
+					catch (Exception ex)
+					{
+						sb.AppendLine(ex.Message) ;
+					}
+				}
+				if (rows.rows > 0)
+				{
+					sb.Append("\r\n");
+					sb.AppendLine(path.ToUpper()) ;
+					sb.AppendLine("  Anzahl der Zeilen: " + rows.rows + "\r\n  Anzahl der nichtleeren Zeilen: " + rows.rowsNoBlank);
+				}
+				foreach (string txt in Directory.GetDirectories(path))
+				{
+					DirectoryInfo dinext = new DirectoryInfo(txt);
+					Rows loc = calc(dinext.FullName, maske, nonemask , sb);
+					rows.rowsNoBlank += loc.rowsNoBlank;
+					rows.rows += loc.rows;
 				}
 			}
-			if (rows.rows > 0)
+			catch (Exception ex)
 			{
-				sb.Append("\r\n");
-				sb.AppendLine(path.ToUpper()) ;
-				sb.AppendLine("  Anzahl der Zeilen: " + rows.rows + "\r\n  Anzahl der nichtleeren Zeilen: " + rows.rowsNoBlank);
-			}
-			foreach (string txt in Directory.GetDirectories(path))
-			{
-				DirectoryInfo dinext = new DirectoryInfo(txt);
-				Rows loc = calc(dinext.FullName, maske, nonemask , sb);
-				rows.rowsNoBlank += loc.rowsNoBlank;
-				rows.rows += loc.rows;
+				sb.AppendLine(ex.Message) ;
 			}
 			return rows ;
 		}

@@ -684,9 +684,16 @@ namespace FM6000_Listview
         {
             if (actualPath.Length > 0)
             {
-                this._fsw.Path = actualPath;
-                this._fsw.Filter = "*.*";
-                this._fsw.EnableRaisingEvents = true;
+                try
+                {
+                    this._fsw.Path = actualPath;
+                    this._fsw.Filter = "*.*";
+                    this._fsw.EnableRaisingEvents = true;
+                }
+                catch (Exception)
+                {
+                    this._fsw.EnableRaisingEvents = false;
+                }
             }
         }
 
@@ -804,48 +811,55 @@ namespace FM6000_Listview
 
             DirectoryInfo d1;
 
-			foreach (string directory in Directory.GetDirectories(path))
-			{
-				DirectoryInfo d00 = new DirectoryInfo(directory);
-				FileAttributes faa = d00.Attributes;
-				if (this.systemhidden || ((faa & FileAttributes.Hidden) != FileAttributes.Hidden &&
-				    (faa & FileAttributes.System) != FileAttributes.System))
-				{
-                    fi = new FileItem(true);
-					fi.Fullname = d00.FullName;
-					fi.Filename = d00.Name;
-					fi.Size = 0;
-					fi.Ext = "";
-					fi.LastTime = d00.LastWriteTime;
-					fi.CreateTime = d00.LastWriteTime;
-					fi.IconUri = im_dir.Source;
-					_fileliste.Add(fi);
-				}
-			}
-
-			d1 = new DirectoryInfo(_actualPath);
-            HashSet<string> added = new HashSet<string>();
-
-            foreach (var item in Middleware.getMasks(_aktmask, _OwnerDefined))
+            try
             {
-                foreach (var file in d1.GetFiles(item, SearchOption.TopDirectoryOnly))
+				foreach (string directory in Directory.GetDirectories(path))
+				{
+					DirectoryInfo d00 = new DirectoryInfo(directory);
+					FileAttributes faa = d00.Attributes;
+					if (this.systemhidden || ((faa & FileAttributes.Hidden) != FileAttributes.Hidden &&
+					    (faa & FileAttributes.System) != FileAttributes.System))
+					{
+                        fi = new FileItem(true);
+						fi.Fullname = d00.FullName;
+						fi.Filename = d00.Name;
+						fi.Size = 0;
+						fi.Ext = "";
+						fi.LastTime = d00.LastWriteTime;
+						fi.CreateTime = d00.LastWriteTime;
+						fi.IconUri = im_dir.Source;
+						_fileliste.Add(fi);
+					}
+				}
+
+				d1 = new DirectoryInfo(_actualPath);
+                HashSet<string> added = new HashSet<string>();
+
+                foreach (var item in Middleware.getMasks(_aktmask, _OwnerDefined))
                 {
-                    FileInfo file_ = new FileInfo(file.FullName);
-                    var fileattribut = file_.Attributes;
-                    if (this.systemhidden || ((fileattribut & FileAttributes.Hidden) != FileAttributes.Hidden &&
-                        (fileattribut & FileAttributes.System) != FileAttributes.System) && added.Add(file_.FullName))
+                    foreach (var file in d1.GetFiles(item, SearchOption.TopDirectoryOnly))
                     {
-                        fi = new FileItem(false);
-                        fi.Fullname = file_.FullName;
-                        fi.Filename = file_.Name;
-                        fi.Ext = file_.Extension;
-                        fi.Size = file_.Length;
-                        fi.LastTime = file_.LastWriteTime;
-                        fi.CreateTime = file_.LastWriteTime;
-                        fi.IconUri = im_file.Source;
-                        _fileliste.Add(fi);
+                        FileInfo file_ = new FileInfo(file.FullName);
+                        var fileattribut = file_.Attributes;
+                        if (this.systemhidden || ((fileattribut & FileAttributes.Hidden) != FileAttributes.Hidden &&
+                            (fileattribut & FileAttributes.System) != FileAttributes.System) && added.Add(file_.FullName))
+                        {
+                            fi = new FileItem(false);
+                            fi.Fullname = file_.FullName;
+                            fi.Filename = file_.Name;
+                            fi.Ext = file_.Extension;
+                            fi.Size = file_.Length;
+                            fi.LastTime = file_.LastWriteTime;
+                            fi.CreateTime = file_.LastWriteTime;
+                            fi.IconUri = im_file.Source;
+                            _fileliste.Add(fi);
+                        }
                     }
                 }
+            }
+            catch (UnauthorizedAccessException)
+            {
+                Basis.ErrorMsg("Kein Zugriff auf das Verzeichnis\r\n" + path, "Wechseln in ein Verzeichnis");
             }
             this.EndInit();
             this.Focus();
@@ -1354,7 +1368,7 @@ namespace FM6000_Listview
             Mouse.OverrideCursor = System.Windows.Input.Cursors.Wait;
             try
             { 
-                foreach (string d in Directory.GetFiles(dirFilename, "*.*", System.IO.SearchOption.AllDirectories))
+                foreach (string d in Basis.getFilesRekursiv(dirFilename))
                 {
                     String dir = Basis.getPath(d);
                     if (last.Equals(""))

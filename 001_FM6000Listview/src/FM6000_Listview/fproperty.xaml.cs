@@ -194,7 +194,7 @@ namespace FM6000_Listview
 
         private void createFilesRekursiv(string dirFilename, out long filecount, out long filesize, out long clusterfilesize)
         {
-            string[] files = Directory.GetFiles(dirFilename, "*.*", SearchOption.AllDirectories);
+            string[] files = Basis.getFilesRekursiv(dirFilename);
             filecount = files.Length;
             filesize = 0;
             clusterfilesize = 0;
@@ -237,7 +237,15 @@ namespace FM6000_Listview
 
         private void setAttrib(System.IO.FileAttributes attrib)
         {
-            System.IO.File.SetAttributes(_filename,System.IO.File.GetAttributes(_filename)   | attrib);
+            try
+            {
+                System.IO.File.SetAttributes(_filename,System.IO.File.GetAttributes(_filename)   | attrib);
+            }
+            catch (Exception)
+            {
+                Basis.ErrorMsg("Der Zugriff auf die Datei wurde verweigert","Hinweis");
+                return;
+            }
         }
 
         private void deleteAttrib(System.IO.FileAttributes attrib)
@@ -306,9 +314,16 @@ namespace FM6000_Listview
         private void bnSetTimes_Click(object sender, RoutedEventArgs e)
         {
             System.IO.FileInfo file = new System.IO.FileInfo(_filename);
-            file.CreationTime = creationTime;
-            file.LastWriteTime = lastWriteTime;
-            file.LastAccessTime = lastAccessTime;
+            try
+            {
+                file.CreationTime = creationTime;
+                file.LastWriteTime = lastWriteTime;
+                file.LastAccessTime = lastAccessTime;
+            }
+            catch (Exception)
+            {
+                Basis.ErrorMsg("Der Zugriff auf die Datei wurde verweigert","Hinweis");
+            }
         }
 
         private void bnSaveTimes_Click(object sender, RoutedEventArgs e)

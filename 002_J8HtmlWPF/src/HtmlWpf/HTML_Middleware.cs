@@ -783,7 +783,7 @@ namespace HtmlWpf {
         //---------------------
         public static void InsertHTML_HTML5_strict11(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine("<!DOCTYPE html");
+            sb.AppendLine("<!DOCTYPE html>");
             sb.AppendLine("<html xmlns=\"http://www.w3.org/1999/xhtml\" >");
             sb.AppendLine("  <head>");
             sb.AppendLine("    <title> Beispiel 1 </title>");
@@ -1646,7 +1646,9 @@ namespace HtmlWpf {
             sb.AppendLine("      if (canvas.getContext) {");
             sb.AppendLine("        ctx=canvas.getContext('2d');");
             sb.AppendLine("        console.log(canvas.width);");
-            sb.AppendLine("        window.addEventListener( 'keypress', onKeypress, false )");
+            if (bKey) {
+                sb.AppendLine("        window.addEventListener( 'keypress', onKeypress, false )");
+            }
             sb.AppendLine("          // delete with clearInterval(myIntervall);");
             sb.AppendLine("        myIntervall = setInterval(function() {");
             sb.AppendLine("           draw();");
@@ -1847,7 +1849,7 @@ namespace HtmlWpf {
             sb.AppendLine();
             sb.AppendLine("    var gameloop = function () {");
             sb.AppendLine("      var now = Date.now();");
-            sb.AppendLine("      var delta = now - then;");
+            sb.AppendLine("      var delta = now - thenTime;");
             sb.AppendLine("      draw(delta / 1000);");
             sb.AppendLine("      thenTime = now;");
             sb.AppendLine("      requestAnimationFrame(gameloop);");
@@ -1896,6 +1898,7 @@ namespace HtmlWpf {
             sb.AppendLine("    var myIntervall;  ");
             if (bMouse) {
                 sb.AppendLine("    var cssBorderWidth=3;  ");
+                sb.AppendLine("    var canvas;");
             }
             sb.AppendLine("    var thenTime;");
             sb.AppendLine();
@@ -1920,6 +1923,7 @@ namespace HtmlWpf {
             sb.AppendLine();
             if (bMouse) {
                 sb.AppendLine();
+                sb.AppendLine("        canvas = main_canvas;");
                 sb.AppendLine("        canvas.addEventListener('mousedown', onMousedown, false );");
             }
             if (bKey) {
@@ -1936,7 +1940,7 @@ namespace HtmlWpf {
             sb.AppendLine();
             sb.AppendLine("    var gameloop = function () {");
             sb.AppendLine("      var now = Date.now();");
-            sb.AppendLine("      var delta = now - then;");
+            sb.AppendLine("      var delta = now - thenTime;");
             sb.AppendLine("      draw(delta / 1000);");
             sb.AppendLine("      thenTime = now;");
             sb.AppendLine("      requestAnimationFrame(gameloop);");
@@ -2284,7 +2288,7 @@ namespace HtmlWpf {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("  for (i = 0; i < form.wochentag.length; i++) {");
             sb.AppendLine("      if (form.wochentag.options[i].selected) {");
-            sb.AppendLine("          alert(\"Gewählter Index: \" + (i) + \"\n\" + form.wochentag.options[i].value);");
+            sb.AppendLine("          alert(\"Gewählter Index: \" + (i) + \"\\n\" + form.wochentag.options[i].value);");
             sb.AppendLine("      }");
             sb.AppendLine("  }");
             editor.InsertZeile(sb.ToString());
@@ -2315,7 +2319,7 @@ namespace HtmlWpf {
             sb.AppendLine();
             sb.AppendLine("      function startAjax(form) {");
             sb.AppendLine("          \"use strict\";");
-            sb.AppendLine("          var param = \"Ajaxb.jsp?Wert=\"123\"&Name=strName;");
+            sb.AppendLine("          var param = \"Ajaxb.jsp?Wert=123&Name=strName\";");
             sb.AppendLine("          alert(param);");
             sb.AppendLine("          xmlhttp.open(\"GET\", param);");
             sb.AppendLine("          xmlhttp.send();");
@@ -2648,7 +2652,7 @@ namespace HtmlWpf {
         public static void JavaScript_Arrays_createMultidimArray(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("   feld = new Array(MAX)");
-            sb.AppendLine("   for (var i=0; i<MAX; ii++) {");
+            sb.AppendLine("   for (var i=0; i<MAX; i++) {");
             sb.AppendLine("     feld[i] = new Array(MAX)");
             sb.AppendLine("   }");
             editor.InsertZeile(sb.ToString());
@@ -2892,7 +2896,7 @@ namespace HtmlWpf {
             sb.AppendLine("       fields = c.getDeclaredFields();");
             sb.AppendLine("        // {  {\"name\": \"Meier59\", \"mnr\":12345} ");
             sb.AppendLine("       sb.append(\"{\");");
-            sb.AppendLine("       int n=fields.length-1;");
+            sb.AppendLine("       int n=fields.length;");
             sb.AppendLine("       for(int i=0; i<n; i++) {");
             sb.AppendLine("         Field field = fields[i];");
             string s = "sb.append(\"x\");";

@@ -76,9 +76,16 @@ namespace HtmlWpf
         {
             if (actualPath.Length > 0)
             {
-                fsw.Path = actualPath;
-                fsw.Filter = "*.*";
-                fsw.EnableRaisingEvents = true;
+                try
+                {
+                    fsw.Path = actualPath;
+                    fsw.Filter = "*.*";
+                    fsw.EnableRaisingEvents = true;
+                }
+                catch (Exception)
+                {
+                    fsw.EnableRaisingEvents = false;
+                }
             }
         }
         /**
@@ -220,19 +227,26 @@ namespace HtmlWpf
                 FileObject sSelected = (FileObject)listbox.SelectedItem;
                 if (Basis.readYesNoCancel("Do you really want to delete this file(s)?\r\n" + sSelected.name, "Delete") == MessageBoxResult.Yes)
                 {
-                    String filename = path + sSelected.name;
-                    if (System.IO.File.Exists(filename))
+                    try
                     {
-                        System.IO.File.Delete(filename);
-                        filename = Basis.changeFilenameExt(path + sSelected.name, "css");
+                        String filename = path + sSelected.name;
                         if (System.IO.File.Exists(filename))
                         {
                             System.IO.File.Delete(filename);
+                            filename = Basis.changeFilenameExt(path + sSelected.name, "css");
+                            if (System.IO.File.Exists(filename))
+                            {
+                                System.IO.File.Delete(filename);
+                            }
+                        }
+                        if (System.IO.Directory.Exists(filename))
+                        {
+                            System.IO.Directory.Delete(filename);
                         }
                     }
-                    if (System.IO.Directory.Exists(filename))
+                    catch (Exception ex)
                     {
-                        System.IO.Directory.Delete(filename);
+                        Basis.ErrorMsg(ex.Message, "Delete");
                     }
                 }
             }
@@ -263,7 +277,21 @@ namespace HtmlWpf
                     {
                         destination = path + outputfile;
                     }
-                    System.IO.File.Move(inputfile, destination);
+                    try
+                    {
+                        if (System.IO.Directory.Exists(inputfile))
+                        {
+                            System.IO.Directory.Move(inputfile, destination);
+                        }
+                        else
+                        {
+                            System.IO.File.Move(inputfile, destination);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Basis.ErrorMsg(ex.Message, "Rename");
+                    }
                 }
             }
         }
@@ -290,40 +318,47 @@ namespace HtmlWpf
                 this.lPath.Content = "Akt. Dir: " + Basis.getLastFolder(this.path);
                 this.lPath.ToolTip = this.path;
             }
-            string[] dirs = System.IO.Directory.GetDirectories(this.path);
-            foreach (string s in dirs)
+            try
             {
-                temp.Add(new FileObject(Basis.getFilename(s), true, false));
+                string[] dirs = System.IO.Directory.GetDirectories(this.path);
+                foreach (string s in dirs)
+                {
+                    temp.Add(new FileObject(Basis.getFilename(s), true, false));
+                }
+                string[] files = System.IO.Directory.GetFiles(this.path, "*.xhtml");
+                foreach (string s in files)
+                {
+                    temp.Add(new FileObject(Basis.getFilename(s), false, false));
+                }
+                files = System.IO.Directory.GetFiles(this.path, "*.html");
+                foreach (string s in files)
+                {
+                    temp.Add(new FileObject(Basis.getFilename(s), false, false));
+                }
+                files = System.IO.Directory.GetFiles(this.path, "*.php");
+                foreach (string s in files)
+                {
+                    temp.Add(new FileObject(Basis.getFilename(s), false, false));
+                }
+                files = System.IO.Directory.GetFiles(this.path, "*.js");
+                foreach (string s in files)
+                {
+                    temp.Add(new FileObject(Basis.getFilename(s), false, false));
+                }
+                files = System.IO.Directory.GetFiles(this.path, "*.jsp");
+                foreach (string s in files)
+                {
+                    temp.Add(new FileObject(Basis.getFilename(s), false, false));
+                }
+                files = System.IO.Directory.GetFiles(this.path, "*.css");
+                foreach (string s in files)
+                {
+                    temp.Add(new FileObject(Basis.getFilename(s), false, false));
+                }
             }
-            string[] files = System.IO.Directory.GetFiles(this.path, "*.xhtml");
-            foreach (string s in files)
+            catch (Exception ex)
             {
-                temp.Add(new FileObject(Basis.getFilename(s), false, false));
-            }
-            files = System.IO.Directory.GetFiles(this.path, "*.html");
-            foreach (string s in files)
-            {
-                temp.Add(new FileObject(Basis.getFilename(s), false, false));
-            }
-            files = System.IO.Directory.GetFiles(this.path, "*.php");
-            foreach (string s in files)
-            {
-                temp.Add(new FileObject(Basis.getFilename(s), false, false));
-            }
-            files = System.IO.Directory.GetFiles(this.path, "*.js");
-            foreach (string s in files)
-            {
-                temp.Add(new FileObject(Basis.getFilename(s), false, false));
-            }
-            files = System.IO.Directory.GetFiles(this.path, "*.jsp");
-            foreach (string s in files)
-            {
-                temp.Add(new FileObject(Basis.getFilename(s), false, false));
-            }
-            files = System.IO.Directory.GetFiles(this.path, "*.css");
-            foreach (string s in files)
-            {
-                temp.Add(new FileObject(Basis.getFilename(s), false, false));
+                Basis.ErrorMsg("Fehler beim Lesen des Verzeichnisses\r\n" + ex.Message, "Hinweis");
             }
             temp.Sort();
             foreach (FileObject o in temp)

@@ -181,8 +181,14 @@ namespace HtmlWpf {
       bSetting = Basis.ReadRegBool(C_REG_ADR, "bSetting");
       iTop =  Basis.ReadRegInt(C_REG_ADR, "iTop");
       iLeft =  Basis.ReadRegInt(C_REG_ADR, "iLeft");
-      iWidth =  Basis.ReadRegInt(C_REG_ADR, "iWidth");
-      iHeight =  Basis.ReadRegInt(C_REG_ADR, "iHeight");
+      int w = Basis.ReadRegInt(C_REG_ADR, "iWidth");
+      if (w > 0) {
+        iWidth = w;
+      }
+      int h = Basis.ReadRegInt(C_REG_ADR, "iHeight");
+      if (h > 0) {
+        iHeight = h;
+      }
       bReplaceJumps = Basis.ReadRegBool(C_REG_ADR, "bReplaceJumps");
       sBroswer6 = Basis.ReadRegString(C_REG_ADR, "Broswer6");
       sBroswer7 = Basis.ReadRegString(C_REG_ADR, "Broswer7");
