@@ -92,7 +92,7 @@ namespace FM6000_Listview
                     dps.lbelegt2.Content = Basis.Long_Str_Komma(d.TotalSize - d.AvailableFreeSpace) + " Bytes";
                     dps.lbelegt3.Content = Basis.Best_KB(d.TotalSize - d.AvailableFreeSpace);
 
-                    bal = (double)d.AvailableFreeSpace / (double)d.TotalSize;
+                    bal = (double)d.AvailableFreeSpace / d.TotalSize;
 
                     LinearGradientBrush lgb = new LinearGradientBrush(new GradientStopCollection() {
                     new GradientStop(Colors.Red,0.0),
@@ -116,9 +116,7 @@ namespace FM6000_Listview
                     dps.lfreier3.Content = "0 Bytes";
                     dps.lbelegt2.Content = "0 Bytes";
                     dps.lbelegt3.Content = "0 Bytes";
-                    LinearGradientBrush lgb = null;
-
-                    dps.bar.Fill = lgb;
+                    dps.bar.Fill = null;
                 }
 
                 TabItem ti = new TabItem();

@@ -276,7 +276,6 @@ namespace FM6000_Listview
             listeTabItem2.Content = fileTable2;
 
             tabcontrol2.Items.Add(listeTabItem2);
-            int iCount = tabcontrol2.Items.Count;   
             _fileTableRight = fileTable2;
             listeTabItem2.Focus();
             listeTabItem1.Focus();
@@ -653,8 +652,6 @@ namespace FM6000_Listview
                             bi.UriSource = new Uri("pack://application:,,,/FM6000_Listview;component/Directory.png");
                             bi.EndInit();
                             image.Source = bi;
-                            double iW = bi.Width;
-                            double iH = bi.Height;
 
                             headerInfo.Children.Add(image);
                             headerInfo.Children.Add(headerText);
@@ -744,8 +741,6 @@ namespace FM6000_Listview
                                 bi.UriSource = new Uri("pack://application:,,,/FM6000_Listview;component/Directory.png");
                                 bi.EndInit();
                                 image.Source = bi;
-                                double iW = bi.Width;
-                                double iH = bi.Height;
 
                                 headerInfo.Children.Add(image);
                                 headerInfo.Children.Add(headerText);
@@ -1355,7 +1350,6 @@ namespace FM6000_Listview
         {
             if (_activeTabControl.Items.Count > 1)
             {
-                TabItem newTab = (MyTabItem)_activeTabControl.Items[_activeTabControl.SelectedIndex];
                 _activeTabControl.Items.RemoveAt(_activeTabControl.SelectedIndex);
                 ((UListView)((MyTabItem)_activeTabControl.SelectedItem).Content).mysetFocus();
             }

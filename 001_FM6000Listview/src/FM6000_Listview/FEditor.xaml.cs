@@ -80,8 +80,8 @@ namespace FM6000_Listview
 
             if (ofd.ShowDialog() == true)
             {
-                _actualDirectory = Basis.getPath(ofd.FileName.ToString());
-                editor.loadFile(ofd.FileName.ToString());
+                _actualDirectory = Basis.getPath(ofd.FileName);
+                editor.loadFile(ofd.FileName);
             }
         }
 
@@ -110,8 +110,8 @@ namespace FM6000_Listview
             sfd.RestoreDirectory = true;
             if (sfd.ShowDialog() == true)
             {
-                _actualDirectory = Basis.getPath(sfd.FileName.ToString());
-                editor.Filename = sfd.FileName.ToString();
+                _actualDirectory = Basis.getPath(sfd.FileName);
+                editor.Filename = sfd.FileName;
                 editor.SaveFile();
             }
         }

@@ -42,11 +42,11 @@ namespace FM6000_Listview {
       setTable(gridP, dtP);
       setTable(gridL, dtL);
       Middleware.readTexte(path, Konstanten.C_FAVORITEN, true, ref _listeFavoriten);
-      insertListeInGrid((ArrayList)_listeFavoriten, gridF, dtF);
+      insertListeInGrid(_listeFavoriten, gridF, dtF);
       Middleware.readTexte(path, Konstanten.C_PROGS, false, ref _listeProgs);
-      insertListeInGrid((ArrayList)_listeProgs, gridP, dtP);
+      insertListeInGrid(_listeProgs, gridP, dtP);
       Middleware.readTexte(path, Konstanten.C_LINKS, false, ref _listeLinks);
-      insertListeInGrid((ArrayList)_listeLinks, gridL, dtL);
+      insertListeInGrid(_listeLinks, gridL, dtL);
     }
     private void setTable(DataGrid grid, DataTable dt) {
       grid.IsReadOnly = true;
@@ -108,8 +108,6 @@ namespace FM6000_Listview {
       }
       sWriter.Close();
       fs.Close();
-      retcode = true;
-      Close();
       retcode = true;
       Close();
     }

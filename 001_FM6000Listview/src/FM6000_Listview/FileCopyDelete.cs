@@ -18,7 +18,7 @@ namespace FM6000_Listview
             fs.pTo   = to ;
             fs.fFlags = flags;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 ok = false;
               }
@@ -67,7 +67,7 @@ namespace FM6000_Listview
         static extern int SHFileOperation(ref SHFILEOPSTRUCT FileOp);
 
         bool ok = true;
-        public bool FilesAction1(string from, string to, FileOperationType fileop, FileOperationFlags flags )
+        public bool FilesAction(string from, string to, FileOperationType fileop, FileOperationFlags flags )
         {
             try
             { 
@@ -79,7 +79,7 @@ namespace FM6000_Listview
                 SHFileOperation(ref fs);
                 return (true);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 return (false);
             }

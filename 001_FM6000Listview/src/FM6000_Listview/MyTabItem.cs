@@ -25,41 +25,41 @@ namespace FM6000_Listview
             _closableTabHeader.button_close.Click += new RoutedEventHandler(button_close_Click);  
         }
 
-        public string Title { set { ((CloseableHeader)this.Header).label_TabTitle.Content = value; } }
+        public string Title { set { _closableTabHeader.label_TabTitle.Content = value; } }
 
         protected override void OnSelected(RoutedEventArgs e)
         {
             base.OnSelected(e);
-            ((CloseableHeader)this.Header).button_close.Visibility = Visibility.Visible;
+            _closableTabHeader.button_close.Visibility = Visibility.Visible;
         }
 
         protected override void OnUnselected(RoutedEventArgs e)
         {
             base.OnUnselected(e);
-            ((CloseableHeader)this.Header).button_close.Visibility = Visibility.Hidden;
+            _closableTabHeader.button_close.Visibility = Visibility.Hidden;
         }
 
         protected override void OnMouseEnter(System.Windows.Input.MouseEventArgs e)
         {
             base.OnMouseEnter(e);
-            ((CloseableHeader)this.Header).button_close.Visibility = Visibility.Visible;
+            _closableTabHeader.button_close.Visibility = Visibility.Visible;
         }
 
         protected override void OnMouseLeave(System.Windows.Input.MouseEventArgs e)
         {
             base.OnMouseLeave(e);
             if (IsSelected == false)
-                ((CloseableHeader)this.Header).button_close.Visibility = Visibility.Hidden;
+                _closableTabHeader.button_close.Visibility = Visibility.Hidden;
         }
 
         private void button_close_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            ((CloseableHeader)this.Header).button_close.Foreground = Brushes.Red;
+            _closableTabHeader.button_close.Foreground = Brushes.Red;
         }
 
         private void button_close_MouseLeave(object sender, System.Windows.Input.MouseEventArgs e)
         {
-            ((CloseableHeader)this.Header).button_close.Foreground = Brushes.Black;
+            _closableTabHeader.button_close.Foreground = Brushes.Black;
         }
 
         private void button_close_Click(object sender, RoutedEventArgs e)
@@ -69,7 +69,7 @@ namespace FM6000_Listview
 
         private void label_TabTitle_SizeChanged(object sender, System.Windows.SizeChangedEventArgs e)
         {
-            ((CloseableHeader)this.Header).button_close.Margin = new Thickness(((CloseableHeader)this.Header).label_TabTitle.ActualWidth + 5 , 3, 4, 0 );
+            _closableTabHeader.button_close.Margin = new Thickness(_closableTabHeader.label_TabTitle.ActualWidth + 5 , 3, 4, 0 );
         }
     }
 }

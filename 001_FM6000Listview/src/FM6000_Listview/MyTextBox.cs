@@ -146,8 +146,8 @@ namespace FM6000_Listview
 
             _editor.FontSize = 14;
             _editor.FontFamily = new FontFamily("Courier New");
-            _editor.TextChanged += textBox1_TextChanged;
-            _editor.KeyDown += textBox1_KeyDown;
+            _editor.TextChanged += editor_TextChanged;
+            _editor.KeyDown += editor_KeyDown;
             this.Children.Add(dockpanel);
 
 			_fsw = new FileSystemWatcher();
@@ -192,10 +192,10 @@ namespace FM6000_Listview
             lColumnNr.Content = "Sp: " + column;
         }
 
-        private void textBox1_KeyDown(object sender, KeyEventArgs e)
+        private void editor_KeyDown(object sender, KeyEventArgs e)
         {
         }
-        private void textBox1_TextChanged(object sender, TextChangedEventArgs e)
+        private void editor_TextChanged(object sender, TextChangedEventArgs e)
         {
             _modified = true;
         }
@@ -230,11 +230,6 @@ namespace FM6000_Listview
             }
             if (File.Exists(filename))
             {
-                string fin;
-                string pathfin;
-                string extfin;
-                Basis.getPathNameExt(filename, out pathfin, out fin, out extfin);
-
                 _editor.Text = File.ReadAllText(filename);
                 _modified = false;
                 _filename = filename;

@@ -461,12 +461,12 @@ namespace FM6000_Listview
 
         public void Xcopy()
         {
-            String targetControlWeAreInserting = _parentTabcontrol.getActiveListView(!_left).ActualPath;
+            String targetPath = _parentTabcontrol.getActiveListView(!_left).ActualPath;
             String actualPath = _actualPath;
             if (!actualPath.EndsWith("\\"))
                 actualPath = actualPath + "\\";
 
-            String cmd = "/c  XCOPY \"" + actualPath + "*.*\"  \"" + targetControlWeAreInserting + "\"   /Y /s /I /V /C /E /J /R";
+            String cmd = "/c  XCOPY \"" + actualPath + "*.*\"  \"" + targetPath + "\"   /Y /s /I /V /C /E /J /R";
             Process p1 = new Process
 			{
 				StartInfo =
@@ -494,7 +494,6 @@ namespace FM6000_Listview
 
         private void fileProperty()
         {
-            int selIndex = this.listView1.SelectedIndex;
             FileItem fileItem = (FileItem)listView1.SelectedItem;
             if (fileItem != null)
             {
@@ -535,7 +534,6 @@ namespace FM6000_Listview
 
         public void TabItemIsActiv()
         {
-            FileItem fileItem = (FileItem)listView1.SelectedItem;
             this._setActiveReg(this._left, _tabControl, this._tabitem, this);
             _parentClass.setActualMask(this._aktmask, this._OwnerDefined);
         }
@@ -815,18 +813,18 @@ namespace FM6000_Listview
             {
 				foreach (string directory in Directory.GetDirectories(path))
 				{
-					DirectoryInfo d00 = new DirectoryInfo(directory);
-					FileAttributes faa = d00.Attributes;
-					if (this.systemhidden || ((faa & FileAttributes.Hidden) != FileAttributes.Hidden &&
-					    (faa & FileAttributes.System) != FileAttributes.System))
+					DirectoryInfo di = new DirectoryInfo(directory);
+					FileAttributes fa = di.Attributes;
+					if (this.systemhidden || ((fa & FileAttributes.Hidden) != FileAttributes.Hidden &&
+					    (fa & FileAttributes.System) != FileAttributes.System))
 					{
                         fi = new FileItem(true);
-						fi.Fullname = d00.FullName;
-						fi.Filename = d00.Name;
+						fi.Fullname = di.FullName;
+						fi.Filename = di.Name;
 						fi.Size = 0;
 						fi.Ext = "";
-						fi.LastTime = d00.LastWriteTime;
-						fi.CreateTime = d00.LastWriteTime;
+						fi.LastTime = di.LastWriteTime;
+						fi.CreateTime = di.LastWriteTime;
 						fi.IconUri = im_dir.Source;
 						_fileliste.Add(fi);
 					}
@@ -839,18 +837,17 @@ namespace FM6000_Listview
                 {
                     foreach (var file in d1.GetFiles(item, SearchOption.TopDirectoryOnly))
                     {
-                        FileInfo file_ = new FileInfo(file.FullName);
-                        var fileattribut = file_.Attributes;
+                        var fileattribut = file.Attributes;
                         if (this.systemhidden || ((fileattribut & FileAttributes.Hidden) != FileAttributes.Hidden &&
-                            (fileattribut & FileAttributes.System) != FileAttributes.System) && added.Add(file_.FullName))
+                            (fileattribut & FileAttributes.System) != FileAttributes.System) && added.Add(file.FullName))
                         {
                             fi = new FileItem(false);
-                            fi.Fullname = file_.FullName;
-                            fi.Filename = file_.Name;
-                            fi.Ext = file_.Extension;
-                            fi.Size = file_.Length;
-                            fi.LastTime = file_.LastWriteTime;
-                            fi.CreateTime = file_.LastWriteTime;
+                            fi.Fullname = file.FullName;
+                            fi.Filename = file.Name;
+                            fi.Ext = file.Extension;
+                            fi.Size = file.Length;
+                            fi.LastTime = file.LastWriteTime;
+                            fi.CreateTime = file.LastWriteTime;
                             fi.IconUri = im_file.Source;
                             _fileliste.Add(fi);
                         }
@@ -915,10 +912,10 @@ namespace FM6000_Listview
 			ThreadCopyDeleteMove.FileOperationType dt;
 			switch (retc)
 			{
-				case 1:
+				case (int)ThreadCopyDeleteMove.FileOperationType.FO_MOVE:
 					dt = ThreadCopyDeleteMove.FileOperationType.FO_MOVE;
 					break;
-				case 2:
+				case (int)ThreadCopyDeleteMove.FileOperationType.FO_COPY:
 					dt = ThreadCopyDeleteMove.FileOperationType.FO_COPY;
 					break;
 				default:
@@ -1170,10 +1167,10 @@ namespace FM6000_Listview
 		            b.ShowDialog();
 		            if (b.Retcode == true)
                     { 
-		                var zz = b.Input;
+		                var newExtention = b.Input;
                         foreach (var item in fileList)
                         {
-                            ((FileItem)item).ChangeExtention(zz);
+                            ((FileItem)item).ChangeExtention(newExtention);
                         }
                     }
                 }

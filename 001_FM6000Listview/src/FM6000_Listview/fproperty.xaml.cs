@@ -75,7 +75,6 @@ namespace FM6000_Listview
             System.IO.FileInfo file=new System.IO.FileInfo(_filename);
             System.IO.FileAttributes param=file.Attributes;
 
-            DriveInfo drv = new DriveInfo(_filename.Substring(0,3));
             long clustersize=Basis.GetCluster(_filename.Substring(0, 3));
 
             if ((param & System.IO.FileAttributes.Directory) == System.IO.FileAttributes.Directory)
@@ -93,9 +92,9 @@ namespace FM6000_Listview
                 lFiletyp2.Content="Datei";
                 lOpenWith2.Content="";
                 lFolder2.Content = Basis.getPath(_filename);
-                lSize2.Content =Basis.Best_KB((long)file.Length) + "  (" + file.Length + ") Bytes";
-                long s=(((long)file.Length) / clustersize);
-                if ( ((long)file.Length) % clustersize > 0) s++;
+                lSize2.Content =Basis.Best_KB(file.Length) + "  (" + file.Length + ") Bytes";
+                long s=(file.Length / clustersize);
+                if (file.Length % clustersize > 0) s++;
                 s = s * clustersize;
                 lSizeCluster2.Content =Basis.Best_KB(s) + "  (" + s + ") Bytes";
                 bnGetFolderFileSize.Visibility = Visibility.Hidden;
