@@ -64,8 +64,8 @@ namespace HtmlWpf
             CommandBindings.Add(new CommandBinding(MyCommands.Safari, (s, a) => startProgram("safari.exe", activeFile()), EditorCanExecute));
             CommandBindings.Add(new CommandBinding(MyCommands.IExplorer, (s, a) => startProgram("iexplore.exe", activeFile()), EditorCanExecute));
             CommandBindings.Add(new CommandBinding(MyCommands.StandardBrowser, (s, a) => startProgram(activeEditor().Filename, ""), EditorCanExecute));
-            CommandBindings.Add(new CommandBinding(MyCommands.Browser6, (s, a) => startBrowser(SingVar.getInstance().Broswer6, "Browser 6"), EditorCanExecute));
-            CommandBindings.Add(new CommandBinding(MyCommands.Browser7, (s, a) => startBrowser(SingVar.getInstance().Broswer7, "Browser 7"), EditorCanExecute));
+            CommandBindings.Add(new CommandBinding(MyCommands.Browser6, (s, a) => startBrowser(SingVar.getInstance().Browser6, "Browser 6"), EditorCanExecute));
+            CommandBindings.Add(new CommandBinding(MyCommands.Browser7, (s, a) => startBrowser(SingVar.getInstance().Browser7, "Browser 7"), EditorCanExecute));
             CommandBindings.Add(new CommandBinding(MyCommands.CloseRegister, DeleteTabExecuted, EditorCanExecute));
             CommandBindings.Add(new CommandBinding(MyCommands.DeleteTab, DeleteTabExecuted, EditorCanExecute));
             CommandBindings.Add(new CommandBinding(MyCommands.Register2Left, (s, a) => moveTab(tabLeft), EditorCanExecute));

@@ -158,12 +158,12 @@ namespace HtmlWpf
         {
             if (bStart) return;
             if (bAlphaChange) return;
-            int Alpha = 0;
-            if (Int32.TryParse(tInputAlpha.Text, out Alpha))
+            int iAlpha = 0;
+            if (Int32.TryParse(tInputAlpha.Text, out iAlpha))
             {
-                alpha = (byte)Alpha;
+                alpha = (byte)iAlpha;
                 bAlphaChange = true;
-                sliderAlpha.Value = Alpha;
+                sliderAlpha.Value = iAlpha;
                 bAlphaChange = false;
                 drawColor();
             }

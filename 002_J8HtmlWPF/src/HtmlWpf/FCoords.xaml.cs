@@ -44,8 +44,8 @@ namespace HtmlWpf
                     return "Error in Case getCoords";
             }
         }
-        private int hScrollBar1 = 0;
-        private int vScrollBar1 = 0;
+        private int hScrollOffset = 0;
+        private int vScrollOffset = 0;
         private string filename = "";
         private bool start = true;
 
@@ -55,12 +55,9 @@ namespace HtmlWpf
         }
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            CommandBinding Coms_Openfile = new CommandBinding(MyCommands.Openfile, OpenExecuted);
-            this.CommandBindings.Add(Coms_Openfile);
-            CommandBinding coms_Close = new CommandBinding(MyCommands.Close, CloseExecuted);
-            this.CommandBindings.Add(coms_Close);
-            CommandBinding coms_Savefile= new CommandBinding(MyCommands.Savefile, SavefileExecuted);
-            this.CommandBindings.Add(coms_Savefile);
+            this.CommandBindings.Add(new CommandBinding(MyCommands.Openfile, OpenExecuted));
+            this.CommandBindings.Add(new CommandBinding(MyCommands.Close, CloseExecuted));
+            this.CommandBindings.Add(new CommandBinding(MyCommands.Savefile, SavefileExecuted));
           cbZoom.SelectedIndex = 2;
             start = false;
             string filename = Basis.ReadRegString(SingVar.C_REG_ADR, "coords_filename");
@@ -158,7 +155,7 @@ namespace HtmlWpf
         {
             double zoomScale = getZoomScale();
             Point point = Mouse.GetPosition(image);
-            Txy.Text = (point.X/zoomScale+hScrollBar1).ToString("##0.#") + " / " + (point.Y / zoomScale + vScrollBar1).ToString("##0.#");
+            Txy.Text = (point.X/zoomScale+hScrollOffset).ToString("##0.#") + " / " + (point.Y / zoomScale + vScrollOffset).ToString("##0.#");
         }
 
         private void image_MouseDown(object sender, MouseButtonEventArgs e)
@@ -167,8 +164,8 @@ namespace HtmlWpf
             {
                 double zoomScale = getZoomScale();
                 Point point = Mouse.GetPosition(image);
-                int x = (int)(point.X / zoomScale + hScrollBar1);
-                int y = (int)(point.Y / zoomScale + vScrollBar1);
+                int x = (int)(point.X / zoomScale + hScrollOffset);
+                int y = (int)(point.Y / zoomScale + vScrollOffset);
                 switch (CoordsTyp)
                 {
                     case C_POINT:

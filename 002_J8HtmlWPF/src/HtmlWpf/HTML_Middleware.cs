@@ -3006,7 +3006,7 @@ namespace HtmlWpf {
         public static void InsertImageCoordsFromSHWFile(MyTextBox editor) {
             int i;
             int j;
-            int iAnzPolys, ANzPoints;
+            int iAnzPolys, iAnzPoints;
             int iShapeType;
 
             double xmin = 0;
@@ -3024,7 +3024,7 @@ namespace HtmlWpf {
             int iAnzCoords;
             string name;
             string coords;
-            int iIndex;
+            int iImageWidth;
 
             Microsoft.Win32.OpenFileDialog openFileDialog1 = new Microsoft.Win32.OpenFileDialog();
             openFileDialog1.DefaultExt = ".png";
@@ -3034,12 +3034,12 @@ namespace HtmlWpf {
             openFileDialog1.Title = "Open image file";
             bool? result = openFileDialog1.ShowDialog();
             if (result == true) {
-                System.Windows.Media.Imaging.BitmapImage bi3 = new System.Windows.Media.Imaging.BitmapImage();
-                bi3.BeginInit();
-                bi3.UriSource = new Uri(openFileDialog1.FileName, UriKind.Absolute);
-                bi3.EndInit();
-                iIndex = (int)bi3.Width;
-                int iImageHeight = (int)bi3.Height;
+                System.Windows.Media.Imaging.BitmapImage bitmap = new System.Windows.Media.Imaging.BitmapImage();
+                bitmap.BeginInit();
+                bitmap.UriSource = new Uri(openFileDialog1.FileName, UriKind.Absolute);
+                bitmap.EndInit();
+                iImageWidth = (int)bitmap.Width;
+                int iImageHeight = (int)bitmap.Height;
 
                 openFileDialog1.Filter = "SHW-Files (*.shw)|*.shw|All files (*.*)|*.*";
                 openFileDialog1.Title = "Open coords file from ArcView";
@@ -3048,20 +3048,20 @@ namespace HtmlWpf {
                 result = openFileDialog1.ShowDialog();
                 if (result == true) {
                     string sFilename = openFileDialog1.FileName;
-                    FileStream x1 = new FileStream(sFilename, FileMode.Open);
-                    StreamReader srt = new StreamReader(x1);
+                    FileStream fs = new FileStream(sFilename, FileMode.Open);
+                    StreamReader srt = new StreamReader(fs);
                     iShapeType = Convert.ToInt32(srt.ReadLine());
                     if (iShapeType != 2 && iShapeType != 3) {
                         Basis.ErrorMsg("Die SHW-Datei hat ein falsches Format (Punktshape)", "Hinweis");
                         srt.Close();
-                        x1.Close();
+                        fs.Close();
                         return;
                     }
                     iAnzPolys = Convert.ToInt32(srt.ReadLine());
                     for (i = 0; i < iAnzPolys; i++) {
                         string sName = srt.ReadLine();
-                        ANzPoints = Convert.ToInt32(srt.ReadLine());
-                        for (j = 0; j < ANzPoints; j++) {
+                        iAnzPoints = Convert.ToInt32(srt.ReadLine());
+                        for (j = 0; j < iAnzPoints; j++) {
                             double xrt = Convert.ToDouble(srt.ReadLine(), CultureInfo.InvariantCulture);
                             double yrt = Convert.ToDouble(srt.ReadLine(), CultureInfo.InvariantCulture);
                             if ((i == 0) && (j == 0)) {
@@ -3087,10 +3087,10 @@ namespace HtmlWpf {
                         } // for 
                     } // for
                     srt.Close();
-                    x1.Close();
+                    fs.Close();
                     int dx0 = (int)Math.Round((xmax - xmin));
                     int dy0 = (int)Math.Round((ymax - ymin));
-                    xAnteil = (double)dx0 / iIndex;
+                    xAnteil = (double)dx0 / iImageWidth;
                     yAnteil = (double)dy0 / iImageHeight;
                     if (xAnteil > yAnteil) {
                         maxFaktor = xAnteil;
@@ -3099,13 +3099,13 @@ namespace HtmlWpf {
                         maxFaktor = yAnteil;
                     }
 
-                    x1 = new FileStream(sFilename, FileMode.Open);
-                    srt = new StreamReader(x1);
+                    fs = new FileStream(sFilename, FileMode.Open);
+                    srt = new StreamReader(fs);
                     iShapeType = Convert.ToInt32(srt.ReadLine());
                     if (iShapeType != 2 && iShapeType != 3) {
                         Basis.ErrorMsg("Die SHW-Datei hat ein falsches Format (Punktshape)", "Hinweis");
                         srt.Close();
-                        x1.Close();
+                        fs.Close();
                         return;
                     }
                     StringBuilder sb = new StringBuilder();
@@ -3113,17 +3113,17 @@ namespace HtmlWpf {
 
                     for (i = 0; i < iAnzPolys; i++) {
                         name = srt.ReadLine();
-                        ANzPoints = Convert.ToInt32(srt.ReadLine());
+                        iAnzPoints = Convert.ToInt32(srt.ReadLine());
                         sb.AppendLine("    <area shape=\"poly\" alt=\"" + name + "\" coords=");
                         coords = "       \"";
                         iAnzCoords = 0;
-                        for (j = 0; j < ANzPoints; j++) {
+                        for (j = 0; j < iAnzPoints; j++) {
                             x = Convert.ToDouble(srt.ReadLine(), CultureInfo.InvariantCulture);
                             y = Convert.ToDouble(srt.ReadLine(), CultureInfo.InvariantCulture);
                             xx = (int)Math.Round((x - xmin) / maxFaktor);
                             yAnteil = (y - ymin) / (ymax - ymin);
                             yy = (int)Math.Round((1.0 - yAnteil) * iImageHeight);
-                            if (j + 1 < ANzPoints) {
+                            if (j + 1 < iAnzPoints) {
                                 coords = coords + xx.ToString() + "," + yy.ToString() + " ,";
                             }
                             else {
@@ -3141,7 +3141,7 @@ namespace HtmlWpf {
                     } // for
 
                     srt.Close();
-                    x1.Close();
+                    fs.Close();
                     editor.InsertZeile(sb.ToString());
                 }
             }  //ok?

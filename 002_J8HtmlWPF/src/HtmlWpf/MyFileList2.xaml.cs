@@ -40,11 +40,6 @@ namespace HtmlWpf
             }
             this.middleware = middleware;
             this.parent = parent;
-            path = singvar.LastPath;
-            if (!path.EndsWith("\\"))
-            {
-                path += "\\";
-            }
             fsw = new System.IO.FileSystemWatcher();
             fsw.EnableRaisingEvents = false;
             fsw.Changed += new System.IO.FileSystemEventHandler(FSW_Changed);
@@ -94,11 +89,6 @@ namespace HtmlWpf
         public void updatePath()
         {
             singvar = SingVar.getInstance();
-            path = singvar.LastPath;
-            if (!path.EndsWith("\\"))
-            {
-                path += "\\";
-            }
             path = singvar.LastPath;
             if (!path.EndsWith("\\"))
             {
@@ -184,7 +174,7 @@ namespace HtmlWpf
         {
             if (Keyboard.IsKeyDown(Key.Delete))
             {
-                deletFile();
+                deleteFile();
                 e.Handled = true;
                 return;
             }
@@ -220,7 +210,7 @@ namespace HtmlWpf
         }
 
 
-        private void deletFile()
+        private void deleteFile()
         {
             if (listbox.SelectedIndex >= 0)
             {

@@ -132,7 +132,6 @@ namespace HtmlWpf
 
         }
         string search = "";
-        StringBuilder sb = new StringBuilder();
         public MyTextBox(IsetBrowser browser, int id, TextBoxTyp editorTyp, Modell modell = null)
         {
             this.browser = browser;
@@ -1092,10 +1091,10 @@ namespace HtmlWpf
             editor.FontFamily = new System.Windows.Media.FontFamily("Courier New");
             editor.MaxLength = 65534 * 5;
 
-            editor.LostFocus += new RoutedEventHandler(textBox1_LostFocus);
-            editor.GotFocus += new RoutedEventHandler(textBox1_GotFocus);
+            editor.LostFocus += new RoutedEventHandler(editor_LostFocus);
+            editor.GotFocus += new RoutedEventHandler(editor_GotFocus);
             editor.PreviewKeyDown += new KeyEventHandler(editor_PreviewKeyDown);
-            editor.TextChanged += new TextChangedEventHandler(textBox1_TextChanged);
+            editor.TextChanged += new TextChangedEventHandler(editor_TextChanged);
             if (editorTyp != TextBoxTyp.KeinEditor)
                 editor.SelectionChanged += (s, e) => setLineNummer();
         }
@@ -1163,30 +1162,30 @@ namespace HtmlWpf
             lColumnNr.Content = "Sp: " + spalte;
         }
 
-        void textBox1_LostFocus(object sender, RoutedEventArgs e)
+        void editor_LostFocus(object sender, RoutedEventArgs e)
         {
             if (active == id) active = 0;
         }
 
-        void textBox1_GotFocus(object sender, RoutedEventArgs e)
+        void editor_GotFocus(object sender, RoutedEventArgs e)
         {
             active = this.id;
         }
 
         public void changeCSSFile(string oldHTMLFilename,string newHTMLFilename)
         {
-            string pfad, cssOldfile, cssNefile, sfx;
+            string pfad, cssOldfile, cssNewfile, sfx;
             Basis.getPathNameExt(oldHTMLFilename, out pfad, out cssOldfile, out sfx);
-            Basis.getPathNameExt(newHTMLFilename, out pfad, out cssNefile, out sfx);
+            Basis.getPathNameExt(newHTMLFilename, out pfad, out cssNewfile, out sfx);
             if (editor.Text.IndexOf("href=\"" + cssOldfile + ".css\"") > 0)
             {
-                editor.Text = editor.Text.Replace("href=\"" + cssOldfile + ".css\"", "href=\"" + cssNefile + ".css\"");
+                editor.Text = editor.Text.Replace("href=\"" + cssOldfile + ".css\"", "href=\"" + cssNewfile + ".css\"");
                 modell.Modified = true;
                 modell.EditText = editor.Text;
             }
         }
 
-        void textBox1_TextChanged(object sender, TextChangedEventArgs e)
+        void editor_TextChanged(object sender, TextChangedEventArgs e)
         {
             if (modell != null)
             {
@@ -2144,8 +2143,6 @@ namespace HtmlWpf
                 else
                 {
                         sLine = sLine.Replace('\t', ' ').Trim();
-                        int pos1 = anzZeichenProZeile(sLine, '<');
-                        int pos3 = anzTextProZeile(sLine, "/>");
                         if ( sLine.StartsWith("</") || sLine.Contains("/>"))
                         {
                             Tabs--;
@@ -2182,7 +2179,7 @@ namespace HtmlWpf
 
         public void checkSpaces()
         {
-            string[] transormStrings ={ "transform:rotate ",
+            string[] transformStrings ={ "transform:rotate ",
                                         "transform:translateX ",
                                         "transform:translateY ",
                                         "transform:translate ",
@@ -2195,7 +2192,7 @@ namespace HtmlWpf
                                         "linear-gradient ",
                                         "radial-gradient "
             };
-            foreach(string s in transormStrings)
+            foreach(string s in transformStrings)
             {
                 if (editor.Text.IndexOf(s) >= 0)
                 {

@@ -68,7 +68,7 @@ namespace HtmlWpf
         {
             foreach (String f in oldfiles)
             {
-                if ((f).Equals(sFilename, StringComparison.InvariantCultureIgnoreCase))
+                if (f.Equals(sFilename, StringComparison.InvariantCultureIgnoreCase))
                 {
                     return;
                 }
@@ -81,7 +81,7 @@ namespace HtmlWpf
         {
             foreach (String f in oldfiles)
             {
-                if ((f).Equals(sFilename, StringComparison.InvariantCultureIgnoreCase))
+                if (f.Equals(sFilename, StringComparison.InvariantCultureIgnoreCase))
                 {
                     oldfiles.Remove(f);
                     return;

@@ -13,8 +13,8 @@ namespace HtmlWpf {
     public static string C_NONAME = "noname";
 
     private static SingVar instance = new SingVar();
-    private string sBroswer6 = ""; 
-    private string sBroswer7 = ""; 
+    private string sBrowser6 = ""; 
+    private string sBrowser7 = ""; 
     public string Phpport {
       get {
         return phpport;
@@ -147,23 +147,23 @@ namespace HtmlWpf {
       }
     }
 
-    public string Broswer6 {
+    public string Browser6 {
       get {
-        return sBroswer6;
+        return sBrowser6;
       }
       set {
-        sBroswer6 = value;
-        Basis.WriteRegString(C_REG_ADR, "Broswer6", sBroswer6);
+        sBrowser6 = value;
+        Basis.WriteRegString(C_REG_ADR, "Broswer6", sBrowser6);
       }
     }
 
-    public string Broswer7 {
+    public string Browser7 {
       get {
-        return sBroswer7;
+        return sBrowser7;
       }
       set {
-        sBroswer7 = value;
-        Basis.WriteRegString(C_REG_ADR, "Broswer7", sBroswer7);
+        sBrowser7 = value;
+        Basis.WriteRegString(C_REG_ADR, "Broswer7", sBrowser7);
       }
     }
 
@@ -190,8 +190,8 @@ namespace HtmlWpf {
         iHeight = h;
       }
       bReplaceJumps = Basis.ReadRegBool(C_REG_ADR, "bReplaceJumps");
-      sBroswer6 = Basis.ReadRegString(C_REG_ADR, "Broswer6");
-      sBroswer7 = Basis.ReadRegString(C_REG_ADR, "Broswer7");
+      sBrowser6 = Basis.ReadRegString(C_REG_ADR, "Broswer6");
+      sBrowser7 = Basis.ReadRegString(C_REG_ADR, "Broswer7");
       string sp = Basis.ReadRegString(C_REG_ADR, "phpport");
       if (sp.Length > 0) {
         phpport = sp;

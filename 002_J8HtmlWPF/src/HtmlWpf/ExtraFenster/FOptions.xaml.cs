@@ -25,8 +25,8 @@ namespace HtmlWpf
             chkStartDirComplete.IsChecked = singVar.StartDirComplete;
             tabLength.Text = singVar.TabLength.ToString();
             tabControl.SelectedIndex = 0;
-            tBrowser6.Text = singVar.Broswer6;
-            tBrowser7.Text = singVar.Broswer7;
+            tBrowser6.Text = singVar.Browser6;
+            tBrowser7.Text = singVar.Browser7;
             
             rbPHP80.IsChecked = true;
             if (singVar.Phpport.Equals("80") == true)
@@ -54,10 +54,10 @@ namespace HtmlWpf
                 {
                 SingVar singVar = SingVar.getInstance();
 
-                singVar.WordWrap = chkWordWrap.IsChecked == true ? true : false;
-                singVar.StartDirComplete = chkStartDirComplete.IsChecked == true ? true : false;
-                singVar.Broswer6 = tBrowser6.Text.Trim();
-                singVar.Broswer7 = tBrowser7.Text.Trim();
+                singVar.WordWrap = chkWordWrap.IsChecked == true;
+                singVar.StartDirComplete = chkStartDirComplete.IsChecked == true;
+                singVar.Browser6 = tBrowser6.Text.Trim();
+                singVar.Browser7 = tBrowser7.Text.Trim();
                 singVar.TabLength = tl;
 
                 if (rbPHP80.IsChecked == true)

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Reflection;
 using System.Text;
 using System.Windows;
 
@@ -24,12 +23,6 @@ namespace HtmlWpf
 
         private void createOSInfo()
             {
-            Version ver = Assembly.GetExecutingAssembly().GetName().Version;
-            int mj = ver.Major;    //Major ist die Generation
-            int mi = ver.Minor;    //Minor ist die Version
-            int bu = ver.Build;    //Build   für die Fehlermeldungen, etc.
-            int re = ver.Revision; //Revison für die Sicherungsversion
-
             // Computername.   Netzwerkname des Computers, auf dem sich die CLR derzeit befindet.
             // OSVersion       Betriebssystem der CLR derzeit ausgeführt wird.
             // Version         Haupt-, Neben- und Buildrevisionsnummern der CLR.
