@@ -906,49 +906,49 @@ namespace HtmlWpf {
                 bool bHead, bool bFoot, bool bBody,
                 bool bCellSpacing, bool bCellPadding, bool bMitColGroup,
                 int iCellFrame) {
-            int ii, j, i;
-            string sb3;
+            int iCell, j, i;
+            string sTableTag;
 
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("<!-- Table -->");
 
-            sb3 = "  <table ";
+            sTableTag = "  <table ";
             if (bCellSpacing) {
-                sb3 = sb3 + " cellspacing=\"20\" ";
+                sTableTag = sTableTag + " cellspacing=\"20\" ";
             }
             if (bCellPadding) {
-                sb3 = sb3 + " cellpadding=\"20%\" ";
+                sTableTag = sTableTag + " cellpadding=\"20%\" ";
             }
             switch (iCellFrame) {
                 case 1:
-                    sb3 = sb3 + "frame=\"no\" ";
+                    sTableTag = sTableTag + "frame=\"no\" ";
                     break;
                 case 2:
-                    sb3 = sb3 + "frame=\"above\" ";
+                    sTableTag = sTableTag + "frame=\"above\" ";
                     break;
                 case 3:
-                    sb3 = sb3 + "frame=\"below\" ";
+                    sTableTag = sTableTag + "frame=\"below\" ";
                     break;
                 case 4:
-                    sb3 = sb3 + "frame=\"hsided\" rules=\"rows\" ";
+                    sTableTag = sTableTag + "frame=\"hsided\" rules=\"rows\" ";
                     break;
                 case 5:
-                    sb3 = sb3 + "frame=\"vsided\" rules=\"cols\" ";
+                    sTableTag = sTableTag + "frame=\"vsided\" rules=\"cols\" ";
                     break;
                 case 6:
-                    sb3 = sb3 + "frame=\"lhs\" ";
+                    sTableTag = sTableTag + "frame=\"lhs\" ";
                     break;
                 case 7:
-                    sb3 = sb3 + "frame=\"rhs\"  ";
+                    sTableTag = sTableTag + "frame=\"rhs\"  ";
                     break;
                 case 8:
-                    sb3 = sb3 + "frame=\"box\" ";
+                    sTableTag = sTableTag + "frame=\"box\" ";
                     break;
                 case 9:
-                    sb3 = sb3 + "frame=\"border\" ";
+                    sTableTag = sTableTag + "frame=\"border\" ";
                     break;
             }
-            sb.AppendLine(sb3 + ">");
+            sb.AppendLine(sTableTag + ">");
 
 
             if (bMitColGroup) {
@@ -970,7 +970,7 @@ namespace HtmlWpf {
             }
 
 
-            ii = 0;
+            iCell = 0;
 
             if (bBody) {
                 sb.AppendLine("   <tbody>");
@@ -979,20 +979,20 @@ namespace HtmlWpf {
             for (i = 1; i <= AnzRow; i++) {
                 sb.AppendLine("     <tr>");
                 for (j = 1; j <= AnzCol; j++) {
-                    ii++;
+                    iCell++;
                     if (j == 1 & bHeaderInFirstCol) {
                         if (i == 1 & bHeaderInFirstCol) {
                             sb.AppendLine("      <th>th-" + (i + j) + "</th>");
                         }
                         else {
-                            sb.AppendLine("      <th> " + ii + "-zelle</th>");
+                            sb.AppendLine("      <th> " + iCell + "-zelle</th>");
                         }
                     }
                     else if (i == 1 & bHeaderInFirstRow) {
                         sb.AppendLine("      <th>th-" + (i + j) + " </th>");
                     }
                     else {
-                        sb.AppendLine("      <td> " + ii + "-zelle</td>");
+                        sb.AppendLine("      <td> " + iCell + "-zelle</td>");
                     }
 
                 }

@@ -166,8 +166,8 @@ namespace HtmlWpf
                 wrapPanel.Children.Add(lRowNr);
                 wrapPanel.Children.Add(lColumnNr);
                 wrapPanel.Children.Add(lDatei);
-                DockPanel grid = new DockPanel();
-                grid.LastChildFill = true;
+                DockPanel dockpanel = new DockPanel();
+                dockpanel.LastChildFill = true;
 
                 mainMenu = new Menu();
                 mainMenu.Name = "mainMenu";
@@ -1076,10 +1076,10 @@ namespace HtmlWpf
                 DockPanel.SetDock(mainMenu, Dock.Top);
                 DockPanel.SetDock(wrapPanel, Dock.Bottom);
                 DockPanel.SetDock(editor, Dock.Top);
-                grid.Children.Add(mainMenu);
-                grid.Children.Add(wrapPanel);
-                grid.Children.Add(editor);
-                this.Children.Add(grid);
+                dockpanel.Children.Add(mainMenu);
+                dockpanel.Children.Add(wrapPanel);
+                dockpanel.Children.Add(editor);
+                this.Children.Add(dockpanel);
             }
             else
             {
@@ -1130,17 +1130,17 @@ namespace HtmlWpf
         public void InsertZeile(string sText)
         {
             int idx = editor.CaretIndex;
-            int selLength = editor.SelectionStart;
-            editor.Text = editor.Text.Insert(selLength, sText + "\r\n");
+            int selStart = editor.SelectionStart;
+            editor.Text = editor.Text.Insert(selStart, sText + "\r\n");
             editor.CaretIndex = idx;
             Modified = true;
         }
 
         public void InsertText(string sText)
         {
-            int selLength = editor.SelectionStart;
-            editor.Text = editor.Text.Insert(selLength, sText);
-            editor.SelectionStart = selLength;
+            int selStart = editor.SelectionStart;
+            editor.Text = editor.Text.Insert(selStart, sText);
+            editor.SelectionStart = selStart;
             Modified = true;
         }
 
