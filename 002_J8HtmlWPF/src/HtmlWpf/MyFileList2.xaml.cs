@@ -295,7 +295,7 @@ namespace HtmlWpf
             List<FileObject> temp = new List<FileObject>();
             if (path.Length > 3)
             {
-                listbox.Items.Add(new FileObject("..", false, true));
+                listbox.Items.Add(new FileObject(Konstanten.C_TOP_DIR, false, true));
             }
             // Directory Path
             if (singvar.StartDirComplete)
