@@ -1350,6 +1350,7 @@ namespace FM6000_Listview
         {
             if (_activeTabControl.Items.Count > 1)
             {
+                ((UListView)((MyTabItem)_activeTabControl.SelectedItem).Content).stopWatching();
                 _activeTabControl.Items.RemoveAt(_activeTabControl.SelectedIndex);
                 ((UListView)((MyTabItem)_activeTabControl.SelectedItem).Content).mysetFocus();
             }
@@ -1488,6 +1489,7 @@ namespace FM6000_Listview
         {
             if (tabcontrol.Items.Count > 1)
             {
+                ((UListView)tabitem.Content).stopWatching();
                 tabcontrol.Items.Remove(tabitem);
                 ((UListView)((MyTabItem)tabcontrol.SelectedItem).Content).mysetFocus();
             }

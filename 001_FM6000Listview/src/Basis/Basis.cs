@@ -266,15 +266,17 @@ namespace FM6000_Listview
             try
             {
                 string keyValue;
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(root);
-                if (rk == null)
-                    return "";
-                if (rk.GetValue(KeyName) == null)
-                    keyValue = "";
-                else
-                    keyValue = rk.GetValue(KeyName).ToString();
+                using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(root))
+                {
+                    if (rk == null)
+                        return "";
+                    if (rk.GetValue(KeyName) == null)
+                        keyValue = "";
+                    else
+                        keyValue = rk.GetValue(KeyName).ToString();
 
-                return keyValue;
+                    return keyValue;
+                }
             }
             catch (Exception e)
             {
@@ -288,14 +290,16 @@ namespace FM6000_Listview
             try
             {
                 System.Int64 keyValue;
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(root);
-                if (rk == null) return 0;
-                if (rk.GetValue(KeyName) == null)
-                    keyValue = 0;
-                else
-                    keyValue = (System.Int64)Convert.ToUInt64(rk.GetValue(KeyName).ToString());
+                using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(root))
+                {
+                    if (rk == null) return 0;
+                    if (rk.GetValue(KeyName) == null)
+                        keyValue = 0;
+                    else
+                        keyValue = (System.Int64)Convert.ToUInt64(rk.GetValue(KeyName).ToString());
 
-                return keyValue;
+                    return keyValue;
+                }
             }
             catch (Exception e)
             {
@@ -309,14 +313,16 @@ namespace FM6000_Listview
             try
             {
                 int keyValue;
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(root);
-                if (rk == null) return 0;
-                if (rk.GetValue(KeyName) == null)
-                    keyValue = 0;
-                else
-                    keyValue = Convert.ToInt32(rk.GetValue(KeyName).ToString());
+                using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(root))
+                {
+                    if (rk == null) return 0;
+                    if (rk.GetValue(KeyName) == null)
+                        keyValue = 0;
+                    else
+                        keyValue = Convert.ToInt32(rk.GetValue(KeyName).ToString());
 
-                return keyValue;
+                    return keyValue;
+                }
             }
             catch (Exception e)
             {
@@ -330,14 +336,16 @@ namespace FM6000_Listview
             System.UInt64 keyValue = 0;
             try
             {
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(root);
-                if (rk == null) return 0;
-                if (rk.GetValue(KeyName) == null)
-                    keyValue = 0;
-                else
-                    keyValue = System.Convert.ToUInt64(rk.GetValue(KeyName).ToString());
+                using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(root))
+                {
+                    if (rk == null) return 0;
+                    if (rk.GetValue(KeyName) == null)
+                        keyValue = 0;
+                    else
+                        keyValue = System.Convert.ToUInt64(rk.GetValue(KeyName).ToString());
 
-                return keyValue;
+                    return keyValue;
+                }
             }
             catch (Exception e)
             {
@@ -351,14 +359,16 @@ namespace FM6000_Listview
             double keyValue = 0;
             try
             {
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(root);
-                if (rk == null) return 0;
-                if (rk.GetValue(KeyName) == null)
-                    keyValue = 0;
-                else
-                    keyValue = System.Convert.ToDouble(rk.GetValue(KeyName).ToString());
+                using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(root))
+                {
+                    if (rk == null) return 0;
+                    if (rk.GetValue(KeyName) == null)
+                        keyValue = 0;
+                    else
+                        keyValue = System.Convert.ToDouble(rk.GetValue(KeyName).ToString());
 
-                return keyValue;
+                    return keyValue;
+                }
             }
             catch (Exception e)
             {
@@ -371,10 +381,12 @@ namespace FM6000_Listview
         {
             try
             {
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(root);
-                if (rk == null) return false;
-                rk.SetValue(KeyName, Value, Microsoft.Win32.RegistryValueKind.String);
-                return true;
+                using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(root))
+                {
+                    if (rk == null) return false;
+                    rk.SetValue(KeyName, Value, Microsoft.Win32.RegistryValueKind.String);
+                    return true;
+                }
             }
             catch (Exception e)
             {
@@ -387,10 +399,12 @@ namespace FM6000_Listview
         {
             try
             {
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(root);
-                if (rk == null) return false;
-                rk.SetValue(KeyName, Value, Microsoft.Win32.RegistryValueKind.QWord);
-                return true;
+                using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(root))
+                {
+                    if (rk == null) return false;
+                    rk.SetValue(KeyName, Value, Microsoft.Win32.RegistryValueKind.QWord);
+                    return true;
+                }
             }
             catch (Exception e)
             {
@@ -403,10 +417,12 @@ namespace FM6000_Listview
         {
             try
             {
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(root);
-                if (rk == null) return false;
-                rk.SetValue(KeyName, Value, Microsoft.Win32.RegistryValueKind.DWord);
-                return true;
+                using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(root))
+                {
+                    if (rk == null) return false;
+                    rk.SetValue(KeyName, Value, Microsoft.Win32.RegistryValueKind.DWord);
+                    return true;
+                }
             }
             catch (Exception e)
             {
@@ -419,10 +435,12 @@ namespace FM6000_Listview
         {
             try
             {
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(root);
-                if (rk == null) return false;
-                rk.SetValue(KeyName, Value.ToString(), Microsoft.Win32.RegistryValueKind.String);
-                return true;
+                using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(root))
+                {
+                    if (rk == null) return false;
+                    rk.SetValue(KeyName, Value.ToString(), Microsoft.Win32.RegistryValueKind.String);
+                    return true;
+                }
             }
             catch (Exception e)
             {
@@ -436,15 +454,17 @@ namespace FM6000_Listview
             try
             {
                 Boolean keyValue;
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(root);
-                if (rk == null)
-                    return false;
-                if (rk.GetValue(KeyName) == null)
-                    keyValue = false;
-                else
-                    keyValue = ((int)rk.GetValue(KeyName) == 1);
+                using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(root))
+                {
+                    if (rk == null)
+                        return false;
+                    if (rk.GetValue(KeyName) == null)
+                        keyValue = false;
+                    else
+                        keyValue = ((int)rk.GetValue(KeyName) == 1);
 
-                return keyValue;
+                    return keyValue;
+                }
             }
             catch (Exception e)
             {
@@ -457,13 +477,15 @@ namespace FM6000_Listview
         {
             try
             {
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(root);
-                if (rk == null) return false;
-                if (Value)
-                    rk.SetValue(KeyName, 1, Microsoft.Win32.RegistryValueKind.DWord);
-                else
-                    rk.SetValue(KeyName, 0, Microsoft.Win32.RegistryValueKind.DWord);
-                return true;
+                using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(root))
+                {
+                    if (rk == null) return false;
+                    if (Value)
+                        rk.SetValue(KeyName, 1, Microsoft.Win32.RegistryValueKind.DWord);
+                    else
+                        rk.SetValue(KeyName, 0, Microsoft.Win32.RegistryValueKind.DWord);
+                    return true;
+                }
             }
             catch (Exception e)
             {

@@ -94,7 +94,7 @@ namespace FM6000_Listview
                 newExtention = "." + newExtention;
             }
             int pos = fullname.LastIndexOf('.');
-            if (pos >= 0)
+            if (pos > fullname.LastIndexOf(System.IO.Path.DirectorySeparatorChar))
             {
                 string newName = fullname.Substring(0, pos) + newExtention;
                 System.IO.File.Move(fullname, newName);

@@ -82,32 +82,31 @@ namespace FM6000_Listview {
       MyRegistry.ListViewSize = cbFontSizeListView.SelectedIndex + 8;
       // Favoriten
       String path = Basis.getProgPath();
-      FileStream fs = new FileStream(path + Konstanten.C_FAVORITEN, FileMode.Create);
-      StreamWriter sWriter = new StreamWriter(fs);
-      foreach (Favorit fav in _listeFavoriten) {
-        sWriter.WriteLine(fav.Bez);
-        sWriter.WriteLine(fav.Path);
+      try {
+        using (StreamWriter sWriter = new StreamWriter(new FileStream(path + Konstanten.C_FAVORITEN, FileMode.Create))) {
+          foreach (Favorit fav in _listeFavoriten) {
+            sWriter.WriteLine(fav.Bez);
+            sWriter.WriteLine(fav.Path);
+          }
+        }
+        // Progs
+        using (StreamWriter sWriter = new StreamWriter(new FileStream(path + Konstanten.C_PROGS, FileMode.Create))) {
+          foreach (Favorit fav in _listeProgs) {
+            sWriter.WriteLine(fav.Bez);
+            sWriter.WriteLine(fav.Path);
+          }
+        }
+        // Links
+        using (StreamWriter sWriter = new StreamWriter(new FileStream(path + Konstanten.C_LINKS, FileMode.Create))) {
+          foreach (Favorit fav in _listeLinks) {
+            sWriter.WriteLine(fav.Bez);
+            sWriter.WriteLine(fav.Path);
+          }
+        }
+      } catch (Exception ex) {
+        Basis.ErrorMsg(ex.Message, "Optionen speichern");
+        return;
       }
-      sWriter.Close();
-      fs.Close();
-      // Progs
-      fs = new FileStream(path + Konstanten.C_PROGS, FileMode.Create);
-      sWriter = new StreamWriter(fs);
-      foreach (Favorit fav in _listeProgs) {
-        sWriter.WriteLine(fav.Bez);
-        sWriter.WriteLine(fav.Path);
-      }
-      sWriter.Close();
-      fs.Close();
-      // Links
-      fs = new FileStream(path + Konstanten.C_LINKS, FileMode.Create);
-      sWriter = new StreamWriter(fs);
-      foreach (Favorit fav in _listeLinks) {
-        sWriter.WriteLine(fav.Bez);
-        sWriter.WriteLine(fav.Path);
-      }
-      sWriter.Close();
-      fs.Close();
       retcode = true;
       Close();
     }

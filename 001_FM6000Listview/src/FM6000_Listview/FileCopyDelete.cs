@@ -15,7 +15,7 @@ namespace FM6000_Listview
             fs = new SHFILEOPSTRUCT();
             fs.wFunc = fileop;
             fs.pFrom = from + "\0" + "\0";//Two \0 needed for paths ending with \
-            fs.pTo   = to ;
+            fs.pTo   = to + "\0" + "\0";
             fs.fFlags = flags;
             }
             catch (Exception)
@@ -74,10 +74,9 @@ namespace FM6000_Listview
                 SHFILEOPSTRUCT fs = new SHFILEOPSTRUCT();
                 fs.wFunc = fileop;
                 fs.pFrom = from + "\0" + "\0";//Two \0 needed for paths ending with \
-                fs.pTo = to;
+                fs.pTo = to + "\0" + "\0";
                 fs.fFlags = flags;
-                SHFileOperation(ref fs);
-                return (true);
+                return SHFileOperation(ref fs) == 0 && !fs.fAnyOperationsAborted;
             }
             catch (Exception)
             {

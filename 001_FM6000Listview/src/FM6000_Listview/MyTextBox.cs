@@ -172,6 +172,8 @@ namespace FM6000_Listview
             dispatcherTimer.Tick += dispatcherTimer_Tick;
             dispatcherTimer.Interval = TimeSpan.FromMilliseconds(250);
             dispatcherTimer.Start();
+            Loaded += (sender, e) => { dispatcherTimer.Start(); _fsw.EnableRaisingEvents = _filename.Length > 0; };
+            Unloaded += (sender, e) => { dispatcherTimer.Stop(); _fsw.EnableRaisingEvents = false; };
         }
 
         private void dispatcherTimer_Tick(object sender, EventArgs e)
@@ -377,6 +379,7 @@ namespace FM6000_Listview
         public void SearchAgain()
         {
             int tp;
+            if (position > _editor.Text.Length) position = 0;
             if (ignoreCase)
                 tp = _editor.Text.IndexOf(search, position, System.StringComparison.OrdinalIgnoreCase);
             else

@@ -200,6 +200,15 @@ namespace FM6000_Listview
             dispatcherTimer.Start();
         }
 
+        /// <summary>
+        /// Register wird geschlossen: Timer und Dateiüberwachung beenden.
+        /// </summary>
+        public void stopWatching()
+        {
+            dispatcherTimer.Stop();
+            _fsw.Dispose();
+        }
+
         private void dispatcherTimer_Tick(object sender, EventArgs e)
         {
             CommandManager.InvalidateRequerySuggested();
@@ -356,8 +365,9 @@ namespace FM6000_Listview
         {
             if (_abc != abc)
                 _abcIndex = 0;
-            for (int i = _abcIndex; i < listView1.Items.Count; i++)
+            for (int j = 0; j < listView1.Items.Count; j++)
             {
+                int i = (_abcIndex + j) % listView1.Items.Count;
                 if (((FileItem)listView1.Items[i]).Filename.ToUpper()[0] == abc)
                 {
                     _abcChange = true;
@@ -838,8 +848,8 @@ namespace FM6000_Listview
                     foreach (var file in d1.GetFiles(item, SearchOption.TopDirectoryOnly))
                     {
                         var fileattribut = file.Attributes;
-                        if (this.systemhidden || ((fileattribut & FileAttributes.Hidden) != FileAttributes.Hidden &&
-                            (fileattribut & FileAttributes.System) != FileAttributes.System) && added.Add(file.FullName))
+                        if ((this.systemhidden || ((fileattribut & FileAttributes.Hidden) != FileAttributes.Hidden &&
+                            (fileattribut & FileAttributes.System) != FileAttributes.System)) && added.Add(file.FullName))
                         {
                             fi = new FileItem(false);
                             fi.Fullname = file.FullName;
@@ -1010,8 +1020,8 @@ namespace FM6000_Listview
                         else
                         if (fileItem.Fullname.ToLower().Equals(sFile1.ToLower()))
                         {
-                            File.Move(fileItem.Fullname, "1234!!!!!!666");
-                            File.Move("1234!!!!!!666", sFile1);
+                            File.Move(fileItem.Fullname, pfad + "1234!!!!!!666");
+                            File.Move(pfad + "1234!!!!!!666", sFile1);
                         }
                         else
                             File.Move(fileItem.Fullname, sFile1);

@@ -57,6 +57,16 @@ public class FileItemTests
 
             Assert.False(File.Exists(file));
             Assert.True(File.Exists(Path.Combine(dir, "bericht.md")));
+
+            // ohne Endung in einem Ordner mit Punkt: der Punkt des Ordners ist keine Endung
+            Directory.CreateDirectory(Path.Combine(dir, "v1.0"));
+            string noext = Path.Combine(dir, "v1.0", "readme");
+            File.WriteAllText(noext, "x");
+            fi.Fullname = noext;
+
+            fi.ChangeExtention("md");
+
+            Assert.True(File.Exists(noext));
         }
         finally
         {
