@@ -84,7 +84,7 @@ namespace HtmlWpf
             int iRed = 0;
             if (Int32.TryParse(tInputRed.Text, out iRed))
             {
-                red = (byte)iRed;
+                red = (byte)Math.Max(0, Math.Min(255, iRed));
                 bRedChange = true;
                 sliderRed.Value = iRed;
                 bRedChange = false;
@@ -110,7 +110,7 @@ namespace HtmlWpf
             int iGreen = 0;
             if (Int32.TryParse(tInputGreen.Text, out iGreen))
             {
-                green = (byte)iGreen;
+                green = (byte)Math.Max(0, Math.Min(255, iGreen));
                 bGreenChange = true;
                 sliderGreen.Value = iGreen;
                 bGreenChange = false;
@@ -136,7 +136,7 @@ namespace HtmlWpf
             int iBlue = 0;
             if (Int32.TryParse(tInputBlue.Text, out iBlue))
             {
-                blue = (byte)iBlue;
+                blue = (byte)Math.Max(0, Math.Min(255, iBlue));
                 bBlueChange = true;
                 sliderBlue.Value = iBlue;
                 bBlueChange = false;
@@ -161,7 +161,7 @@ namespace HtmlWpf
             int iAlpha = 0;
             if (Int32.TryParse(tInputAlpha.Text, out iAlpha))
             {
-                alpha = (byte)iAlpha;
+                alpha = (byte)Math.Max(0, Math.Min(255, iAlpha));
                 bAlphaChange = true;
                 sliderAlpha.Value = iAlpha;
                 bAlphaChange = false;

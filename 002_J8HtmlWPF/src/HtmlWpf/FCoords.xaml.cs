@@ -137,12 +137,19 @@ namespace HtmlWpf
             image.Source = myBitmapImage;
             anzCoords =0;
             sPoints = "";
+            TPoints.Text = "";
         }
         private void cbZoom_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             if (start) return;
             if (String.IsNullOrEmpty(this.filename)) return;
+            // Die Koordinaten gelten in Bildpunkten und bleiben beim Zoomen erhalten
+            int anz = anzCoords;
+            string points = sPoints;
             loadImageFile(this.filename);
+            anzCoords = anz;
+            sPoints = points;
+            TPoints.Text = points;
         }
 
         private void CloseExecuted(object sender, ExecutedRoutedEventArgs e)
@@ -170,6 +177,7 @@ namespace HtmlWpf
                 {
                     case C_POINT:
                         sPoints = x.ToString() + ", " + y.ToString();
+                        anzCoords = 1;
                         break;
                     case C_RECTANGLE:
                         if (anzCoords >= 2)

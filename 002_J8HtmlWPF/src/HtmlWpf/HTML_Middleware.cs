@@ -291,6 +291,11 @@ namespace HtmlWpf {
             sb.AppendLine("  text-decoration: overline;");
             editor.InsertZeile(sb.ToString());
         }
+        public static void InsertCSS_Textdecoration_Linethrough(MyTextBox editor) {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("  text-decoration: line-through;");
+            editor.InsertZeile(sb.ToString());
+        }
         public static void InsertCSS_Textdecoration_blink(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("   text-decoration:blink;");
@@ -1182,7 +1187,7 @@ namespace HtmlWpf {
         public static void InsertCSS_HTML5_InsertTransition(MyTextBox editor, string transition_timing_function) {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine(".box:hover {");
-            sb.AppendLine("  transition-property:font-size");
+            sb.AppendLine("  transition-property:font-size;");
             sb.AppendLine("  transition-duration:5s;");
             sb.AppendLine("  transition-timing-function:" + transition_timing_function + ";");
             sb.AppendLine("");
@@ -2207,7 +2212,7 @@ namespace HtmlWpf {
             editor.InsertZeile("<ins>  </ins>");
         }
         public static void InsertForm_HTML5_Kdb(MyTextBox editor) {
-            editor.InsertZeile("<kdb>  </kdb>");
+            editor.InsertZeile("<kbd>  </kbd>");
         }
         public static void InsertForm_HTML5_Mark(MyTextBox editor) {
             editor.InsertZeile("<mark>  </mark>");
@@ -2398,6 +2403,12 @@ namespace HtmlWpf {
         public static void InsertJavaScript_Event_onKeypup(MyTextBox editor) {
             editor.InsertText("onkeyup=\"myOnKeyUp()\"");
         }
+        public static void InsertJavaScript_Event_onSubmit(MyTextBox editor) {
+            editor.InsertText("onsubmit=\"myOnSubmit()\"");
+        }
+        public static void InsertJavaScript_Event_onReset(MyTextBox editor) {
+            editor.InsertText("onreset=\"myOnReset()\"");
+        }
         public static void InsertJavaScript_Event_onSelect(MyTextBox editor) {
             editor.InsertText("onselect=\"myOnSelect()\"");
         }
@@ -2549,7 +2560,7 @@ namespace HtmlWpf {
         }
         public static void mnJavaScript_lastIndexOf(MyTextBox editor) {
             StringBuilder sb = new StringBuilder();
-            sb.AppendLine(".lastIndexOf((\"\\");
+            sb.AppendLine(".lastIndexOf(\"abc\");  // return the last position of abc, -1=not found");
             editor.InsertZeile(sb.ToString());
         }
         public static void mnJavaScript_localeCompare(MyTextBox editor) {
@@ -3050,99 +3061,107 @@ namespace HtmlWpf {
                     string sFilename = openFileDialog1.FileName;
                     FileStream fs = new FileStream(sFilename, FileMode.Open);
                     StreamReader srt = new StreamReader(fs);
-                    iShapeType = Convert.ToInt32(srt.ReadLine());
-                    if (iShapeType != 2 && iShapeType != 3) {
-                        Basis.ErrorMsg("Die SHW-Datei hat ein falsches Format (Punktshape)", "Hinweis");
-                        srt.Close();
-                        fs.Close();
-                        return;
-                    }
-                    iAnzPolys = Convert.ToInt32(srt.ReadLine());
-                    for (i = 0; i < iAnzPolys; i++) {
-                        string sName = srt.ReadLine();
-                        iAnzPoints = Convert.ToInt32(srt.ReadLine());
-                        for (j = 0; j < iAnzPoints; j++) {
-                            double xrt = Convert.ToDouble(srt.ReadLine(), CultureInfo.InvariantCulture);
-                            double yrt = Convert.ToDouble(srt.ReadLine(), CultureInfo.InvariantCulture);
-                            if ((i == 0) && (j == 0)) {
-                                xmin = xrt;
-                                xmax = xrt;
-                                ymin = yrt;
-                                ymax = yrt;
-                            }
-                            else {
-                                if (xrt < xmin) {
+                    try {
+                        iShapeType = Convert.ToInt32(srt.ReadLine());
+                        if (iShapeType != 2 && iShapeType != 3) {
+                            Basis.ErrorMsg("Die SHW-Datei hat ein falsches Format (Punktshape)", "Hinweis");
+                            srt.Close();
+                            fs.Close();
+                            return;
+                        }
+                        iAnzPolys = Convert.ToInt32(srt.ReadLine());
+                        for (i = 0; i < iAnzPolys; i++) {
+                            string sName = srt.ReadLine();
+                            iAnzPoints = Convert.ToInt32(srt.ReadLine());
+                            for (j = 0; j < iAnzPoints; j++) {
+                                double xrt = Convert.ToDouble(srt.ReadLine(), CultureInfo.InvariantCulture);
+                                double yrt = Convert.ToDouble(srt.ReadLine(), CultureInfo.InvariantCulture);
+                                if ((i == 0) && (j == 0)) {
                                     xmin = xrt;
-                                }
-                                if (xrt > xmax) {
                                     xmax = xrt;
-                                }
-                                if (yrt < ymin) {
                                     ymin = yrt;
-                                }
-                                if (yrt > ymax) {
                                     ymax = yrt;
                                 }
-                            }
-                        } // for 
-                    } // for
-                    srt.Close();
-                    fs.Close();
-                    int dx0 = (int)Math.Round((xmax - xmin));
-                    int dy0 = (int)Math.Round((ymax - ymin));
-                    xAnteil = (double)dx0 / iImageWidth;
-                    yAnteil = (double)dy0 / iImageHeight;
-                    if (xAnteil > yAnteil) {
-                        maxFaktor = xAnteil;
-                    }
-                    else {
-                        maxFaktor = yAnteil;
-                    }
-
-                    fs = new FileStream(sFilename, FileMode.Open);
-                    srt = new StreamReader(fs);
-                    iShapeType = Convert.ToInt32(srt.ReadLine());
-                    if (iShapeType != 2 && iShapeType != 3) {
-                        Basis.ErrorMsg("Die SHW-Datei hat ein falsches Format (Punktshape)", "Hinweis");
+                                else {
+                                    if (xrt < xmin) {
+                                        xmin = xrt;
+                                    }
+                                    if (xrt > xmax) {
+                                        xmax = xrt;
+                                    }
+                                    if (yrt < ymin) {
+                                        ymin = yrt;
+                                    }
+                                    if (yrt > ymax) {
+                                        ymax = yrt;
+                                    }
+                                }
+                            } // for 
+                        } // for
                         srt.Close();
                         fs.Close();
-                        return;
+                        int dx0 = (int)Math.Round((xmax - xmin));
+                        int dy0 = (int)Math.Round((ymax - ymin));
+                        xAnteil = (double)dx0 / iImageWidth;
+                        yAnteil = (double)dy0 / iImageHeight;
+                        if (xAnteil > yAnteil) {
+                            maxFaktor = xAnteil;
+                        }
+                        else {
+                            maxFaktor = yAnteil;
+                        }
+
+                        fs = new FileStream(sFilename, FileMode.Open);
+                        srt = new StreamReader(fs);
+                        iShapeType = Convert.ToInt32(srt.ReadLine());
+                        if (iShapeType != 2 && iShapeType != 3) {
+                            Basis.ErrorMsg("Die SHW-Datei hat ein falsches Format (Punktshape)", "Hinweis");
+                            srt.Close();
+                            fs.Close();
+                            return;
+                        }
+                        StringBuilder sb = new StringBuilder();
+                        iAnzPolys = Convert.ToInt32(srt.ReadLine());
+
+                        for (i = 0; i < iAnzPolys; i++) {
+                            name = srt.ReadLine();
+                            iAnzPoints = Convert.ToInt32(srt.ReadLine());
+                            sb.AppendLine("    <area shape=\"poly\" alt=\"" + name + "\" coords=");
+                            coords = "       \"";
+                            iAnzCoords = 0;
+                            for (j = 0; j < iAnzPoints; j++) {
+                                x = Convert.ToDouble(srt.ReadLine(), CultureInfo.InvariantCulture);
+                                y = Convert.ToDouble(srt.ReadLine(), CultureInfo.InvariantCulture);
+                                xx = (int)Math.Round((x - xmin) / maxFaktor);
+                                yAnteil = (y - ymin) / (ymax - ymin);
+                                yy = (int)Math.Round((1.0 - yAnteil) * iImageHeight);
+                                if (j + 1 < iAnzPoints) {
+                                    coords = coords + xx.ToString() + "," + yy.ToString() + " ,";
+                                }
+                                else {
+                                    coords = coords + xx.ToString() + "," + yy.ToString();
+                                }
+                                iAnzCoords++;
+                                if (iAnzCoords == 10) {
+                                    sb.AppendLine(coords);
+                                    coords = "       ";
+                                    iAnzCoords = 0;
+                                }
+                            } // for 
+                            coords = coords + "\" href=\"gem_" + (i + 1) + ".xhtml\" />";
+                            sb.AppendLine(coords);
+                        } // for
+
+                        srt.Close();
+                        fs.Close();
+                        editor.InsertZeile(sb.ToString());
                     }
-                    StringBuilder sb = new StringBuilder();
-                    iAnzPolys = Convert.ToInt32(srt.ReadLine());
-
-                    for (i = 0; i < iAnzPolys; i++) {
-                        name = srt.ReadLine();
-                        iAnzPoints = Convert.ToInt32(srt.ReadLine());
-                        sb.AppendLine("    <area shape=\"poly\" alt=\"" + name + "\" coords=");
-                        coords = "       \"";
-                        iAnzCoords = 0;
-                        for (j = 0; j < iAnzPoints; j++) {
-                            x = Convert.ToDouble(srt.ReadLine(), CultureInfo.InvariantCulture);
-                            y = Convert.ToDouble(srt.ReadLine(), CultureInfo.InvariantCulture);
-                            xx = (int)Math.Round((x - xmin) / maxFaktor);
-                            yAnteil = (y - ymin) / (ymax - ymin);
-                            yy = (int)Math.Round((1.0 - yAnteil) * iImageHeight);
-                            if (j + 1 < iAnzPoints) {
-                                coords = coords + xx.ToString() + "," + yy.ToString() + " ,";
-                            }
-                            else {
-                                coords = coords + xx.ToString() + "," + yy.ToString();
-                            }
-                            iAnzCoords++;
-                            if (iAnzCoords == 10) {
-                                sb.AppendLine(coords);
-                                coords = "       ";
-                                iAnzCoords = 0;
-                            }
-                        } // for 
-                        coords = coords + "\" href=\"gem_" + (i + 1) + ".xhtml\" />";
-                        sb.AppendLine(coords);
-                    } // for
-
-                    srt.Close();
-                    fs.Close();
-                    editor.InsertZeile(sb.ToString());
+                    catch (Exception ex) {
+                        Basis.ErrorMsg(ex.Message, "Koordinaten aus SHW-Datei");
+                    }
+                    finally {
+                        srt.Close();
+                    }
                 }
             }  //ok?
         }

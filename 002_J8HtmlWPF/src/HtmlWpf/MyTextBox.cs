@@ -1266,13 +1266,10 @@ namespace HtmlWpf
                 if (result == true)
                 {
 
-                    if ((Basis.readYesNo("Would you want, to insert optionals coords as link?", "Area Shapes")))
+                    bool bWithCoord = Basis.readYesNo("Would you want, to insert optionals coords as link?", "Area Shapes");
+                    foreach (string filename in dlg.FileNames)
                     {
-                        HTML_Middleware.InsertHTML_InsertImage(this, dlg.FileName, true);
-                    }
-                    else
-                    {
-                        HTML_Middleware.InsertHTML_InsertImage(this, dlg.FileName, false);
+                        HTML_Middleware.InsertHTML_InsertImage(this, filename, bWithCoord);
                     }
                 }
             }
@@ -1341,6 +1338,8 @@ namespace HtmlWpf
             if (sName == "mnForm_Event_onKeypress") HTML_Middleware.InsertJavaScript_Event_onKeypress(this);
             if (sName == "mnForm_Event_onKeydown") HTML_Middleware.InsertJavaScript_Event_onKeydown(this);
             if (sName == "mnForm_Event_onKeypup") HTML_Middleware.InsertJavaScript_Event_onKeypup(this);
+            if (sName == "mnForm_Event_onSubmit") HTML_Middleware.InsertJavaScript_Event_onSubmit(this);
+            if (sName == "mnForm_Event_onReset") HTML_Middleware.InsertJavaScript_Event_onReset(this);
             if (sName == "mnForm_Event_onSelect") HTML_Middleware.InsertJavaScript_Event_onSelect(this);
             if (sName == "mnForm_Event_onChange") HTML_Middleware.InsertJavaScript_Event_onChange(this);
             if (sName == "mnInsertForm_Submit") HTML_Middleware.InsertForm_Submit(this);
@@ -1416,7 +1415,7 @@ namespace HtmlWpf
             if (sName == "mnJavaScript_Min") HTML_Middleware.mnJavaScript_Insert(this, "Math.min(3,6,2)");
             if (sName == "mnJavaScript_Pow") HTML_Middleware.mnJavaScript_Insert(this, "Math.pow(2,4); // result 16");
             if (sName == "mnJavaScript_Random1") HTML_Middleware.mnJavaScript_Insert(this, "=Math.random(); // result 0>=x<1");
-            if (sName == "mnJavaScript_Random2") HTML_Middleware.mnJavaScript_Insert(this, "=Math.floor( random()*10 );");
+            if (sName == "mnJavaScript_Random2") HTML_Middleware.mnJavaScript_Insert(this, "=Math.floor( Math.random()*10 );");
             if (sName== "mnJavaScript_Round") HTML_Middleware.mnJavaScript_Insert(this, "Math.round(2.5); // result = 3");
             if (sName == "mnJavaScript_Sin") HTML_Middleware.mnJavaScript_Insert(this, "Math.sin(3) // radient");
             if (sName == "mnJavaScript_Sqrt") HTML_Middleware.mnJavaScript_Insert(this, "Math.sqrt(2);");
@@ -1712,6 +1711,7 @@ namespace HtmlWpf
             if (sName == "mnInsertCSS_Textdecoration_None") HTML_Middleware.InsertCSS_Textdecoration_None(this);
             if (sName== "mnInsertCSS_Textdecoration_Underline") HTML_Middleware.InsertCSS_Textdecoration_Underline(this);
             if (sName == "mnInsertCSS_Textdecoration_Overline") HTML_Middleware.InsertCSS_Textdecoration_Overline(this);
+            if (sName == "mnInsertCSS_Textdecoration_Linethrough") HTML_Middleware.InsertCSS_Textdecoration_Linethrough(this);
             if (sName == "mnInsertCSS_Textdecoration_Blinkend") HTML_Middleware.InsertCSS_Textdecoration_blink(this);
             if (sName == "mnInsertCSS_Textdecoration_Italic") HTML_Middleware.InsertCSS_Textdecoration_Italic(this);
             // Text - Transform
@@ -1829,7 +1829,7 @@ namespace HtmlWpf
             if (sName == "mnCSS_HTML5_Em") HTML_Middleware.InsertCSS_HTML5_item(this, "em");
             if (sName == "mnCSS_HTML5_I") HTML_Middleware.InsertCSS_HTML5_item(this, "i");
             if (sName == "mnCSS_HTML5_Ins") HTML_Middleware.InsertCSS_HTML5_item(this, "ins");
-            if (sName == "mnCSS_HTML5_Kdb") HTML_Middleware.InsertCSS_HTML5_item(this, "kdb");
+            if (sName == "mnCSS_HTML5_Kdb") HTML_Middleware.InsertCSS_HTML5_item(this, "kbd");
             if (sName == "mnCSS_HTML5_Mark") HTML_Middleware.InsertCSS_HTML5_item(this, "mark");
             if (sName == "mnCSS_HTML5_Q") HTML_Middleware.InsertCSS_HTML5_item(this, "q");
             if (sName == "mnCSS_HTML5_S") HTML_Middleware.InsertCSS_HTML5_item(this, "s");
@@ -1955,6 +1955,7 @@ namespace HtmlWpf
         public void searchAgain()
         {
             int index;
+            if (position > editor.Text.Length) position = 0;
             if (ignoreCase)
             {
                 index = editor.Text.IndexOf(search, position, StringComparison.OrdinalIgnoreCase);

@@ -50,7 +50,7 @@ namespace HtmlWpf
         {
             oldfiles.Clear();
             int count_oldfiles = Basis.ReadRegInt(SingVar.C_REG_ADR + "\\Files", "COUNT_FILES");
-            if (count_oldfiles >= 10)
+            if (count_oldfiles > 15)
             {
                 count_oldfiles = 15;
             }

@@ -177,7 +177,9 @@ namespace HtmlWpf {
         iTabLength = 5;
       }
       bWordWrap = Basis.ReadRegBool(C_REG_ADR, "bWordWrap");
-      bStartDirComplete = Basis.ReadRegBool(C_REG_ADR, "bStartDirComplete");
+      if (Basis.ReadRegString(C_REG_ADR, "bStartDirComplete").Length > 0) {
+        bStartDirComplete = Basis.ReadRegBool(C_REG_ADR, "bStartDirComplete");
+      }
       bSetting = Basis.ReadRegBool(C_REG_ADR, "bSetting");
       iTop =  Basis.ReadRegInt(C_REG_ADR, "iTop");
       iLeft =  Basis.ReadRegInt(C_REG_ADR, "iLeft");

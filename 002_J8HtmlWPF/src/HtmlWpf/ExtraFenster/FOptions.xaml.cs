@@ -50,7 +50,7 @@ namespace HtmlWpf
             {
             int tl;
 
-            if (int.TryParse(tabLength.Text.Trim(), out tl) && tl > 0 && tl < 20)
+            if (int.TryParse(tabLength.Text.Trim(), out tl) && tl > 0 && tl <= 20)
                 {
                 SingVar singVar = SingVar.getInstance();
 
